@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public interface IControl
+{
+
+
+    void Spawn();
+    void UnSpwan();
+
+}

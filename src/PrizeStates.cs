@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class PrizeStates : MonoBehaviour {
+
+    public int PrizeID;
+    public int PrizePrice;
+}
