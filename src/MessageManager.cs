@@ -126,6 +126,11 @@ public class MessageManager : MonoBehaviour
     public E_LoginIP LoginIP;
 
     /// <summary>
+    /// The host that LoginIP.Localhost dials, set in the Inspector.
+    /// </summary>
+    public string LocalhostIP = "192.168.1.149";
+
+    /// <summary>
     /// Chooses the port that ConnectLoginServer dials. Each of the two values maps to its own fixed
     /// port number there.
     /// </summary>
@@ -1393,7 +1398,7 @@ public class MessageManager : MonoBehaviour
         switch (LoginIP)
         {
             case E_LoginIP.Localhost:
-                ip = "192.168.1.149";//更改ip应在此处更改
+                ip = LocalhostIP;
                 break;
 
             case E_LoginIP.Server:

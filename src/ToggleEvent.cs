@@ -2,7 +2,6 @@ using DG.Tweening;
 using UnityEngine;
 using System.Collections.Generic;
 using UnityEngine.UI;
-using msg;
 using UnityEngine.Events;
 public class ToggleEvent : MonoBehaviour
 {

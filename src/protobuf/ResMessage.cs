@@ -41,9 +41,9 @@ namespace protobuf {
       get { return _RoomResult; }
       set { _RoomResult = value; }
     }
-    private readonly global::System.Collections.Generic.List<long> _roomid = new global::System.Collections.Generic.List<long>();
+    private readonly global::System.Collections.Generic.List<protobuf.number> _roomid = new global::System.Collections.Generic.List<protobuf.number>();
     [global::ProtoBuf.ProtoMember(2, Name=@"roomid", DataFormat = global::ProtoBuf.DataFormat.Default, IsPacked=false)]
-    public global::System.Collections.Generic.List<long> roomid
+    public global::System.Collections.Generic.List<protobuf.number> roomid
     {
       get { return _roomid; }
     }

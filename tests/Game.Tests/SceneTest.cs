@@ -1,0 +1,99 @@
+/*
+ * What every job test starts from: a fresh engine, a fresh dispatcher and a game-server stand-in on
+ * the test port (MessageManager's tsetPort, 8002), and the first scene's placeholders from the
+ * example, pointed at it. The engine is one set of static state, so the tests run one at a time.
+ */
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using GameServerStandIn;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+public abstract class SceneTest : IDisposable
+{
+    protected GameServer Server;
+    protected LoginScene Scene;
+
+    protected SceneTest()
+    {
+        EngineHost.Reset();
+        typeof(EventDDispatcher).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+        Server = new GameServer(8002);
+        Server.Log = false;
+        Server.Start();
+    }
+
+    public void Dispose()
+    {
+        MMOGameSocket.Instance.Disconnect();
+        EngineHost.Reset();
+        Server.Dispose();
+    }
+
+    /// <summary>
+    /// Builds and wakes the first scene; its MessageManager connects to the server stand-in.
+    /// </summary>
+    protected LoginScene StartScene()
+    {
+        Scene = new LoginScene("127.0.0.1", MessageManager.E_loginPort.tsetPort);
+        Scene.Activate();
+        EngineHost.Step();
+        return Scene;
+    }
+
+    /// <summary>
+    /// Starts the scene and logs in with the login button, as pressing Enter does, until the
+    /// player info and the hall have arrived.
+    /// </summary>
+    protected void LogIn()
+    {
+        StartScene();
+        Press(KeyCode.Return);
+        Assert.True(StepUntil(() => HallManager.Instance.Rooms.Count > 0 && DateManager.Instance.InviteCode != null));
+    }
+
+    protected void Press(KeyCode key)
+    {
+        Input.SetKey(key, true);
+        EngineHost.Step();
+        Input.SetKey(key, false);
+    }
+
+    /// <summary>
+    /// Steps frames, giving the socket threads time between them, until the condition holds.
+    /// </summary>
+    protected static bool StepUntil(Func<bool> condition, int frames = 300)
+    {
+        for (int i = 0; i < frames; i++)
+        {
+            EngineHost.Step();
+            if (condition())
+            {
+                return true;
+            }
+            Thread.Sleep(5);
+        }
+        return false;
+    }
+
+    /// <summary>
+    /// Steps a few frames so that replies in flight arrive.
+    /// </summary>
+    protected static void Settle(int frames = 20)
+    {
+        for (int i = 0; i < frames; i++)
+        {
+            EngineHost.Step();
+            Thread.Sleep(5);
+        }
+    }
+
+    protected static bool Logged(string text)
+    {
+        return EngineHost.Logs.Any(l => l.Contains(text));
+    }
+}
