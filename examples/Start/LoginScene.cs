@@ -1,8 +1,9 @@
 /*
  * The first scene's objects that start-up and login touch, built as blank placeholders the way the
  * scene holds them: the managers with their inspector fields, the UI root named Canvas with the
- * seven menu toggles and the login button, Audio1 and the event system. Build creates them
- * inactive; Activate wakes MessageManager first, then the rest, as the scene's execution order does.
+ * left panel (the menu: ToggleEvent and its seven toggles, shown at login) and the login button,
+ * Audio1 and the event system. Build creates them inactive; Activate wakes MessageManager first,
+ * then the rest, as the scene's execution order does.
  */
 using System.Collections.Generic;
 using UnityEngine;
@@ -79,11 +80,11 @@ public class LoginScene
         intergral.MainIntealText = Child(Canvas, "MainIntealText").AddComponent<Text>();
         intergral.MainBeanText = Child(Canvas, "MainBeanText").AddComponent<Text>();
 
-        ToggleEvent menu = Add("ToggleEvent").AddComponent<ToggleEvent>();
+        ToggleEvent menu = Child(left, "ToggleEvent").AddComponent<ToggleEvent>();
         menu.RightEventP = right;
         menu.SignPanel = sign;
         menu.ShaderGam = shader;
-        ToggleGroup group = Child(Canvas, "Toggles").AddComponent<ToggleGroup>();
+        ToggleGroup group = Child(left, "Toggles").AddComponent<ToggleGroup>();
         Toggle[] toggles = new Toggle[ToggleNames.Length];
         for (int i = 0; i < ToggleNames.Length; i++)
         {

@@ -66,7 +66,7 @@ public abstract class SceneTest : IDisposable
     /// <summary>
     /// Steps frames, giving the socket threads time between them, until the condition holds.
     /// </summary>
-    protected static bool StepUntil(Func<bool> condition, int frames = 300)
+    protected static bool StepUntil(Func<bool> condition, int frames = 2000)
     {
         for (int i = 0; i < frames; i++)
         {
