@@ -171,10 +171,7 @@ public class ToggleEvent : MonoBehaviour
                         AudioManager.Instance.GetAudioClip("Enter", AudioManager.audioSouce);
                         StoreInfo.Instance.zuanshionClick();
                     }
-                    if (GameObject.Find("SignInPanel(Clone)") != null)
-                    {
-                        Destroy(GameObject.Find("SignInPanel(Clone)"));
-                    }
+                    SignPanel.SetActive(false);
                     if (GameObject.Find("ActivityP(Clone)") != null)
                     {
                         Destroy(GameObject.Find("ActivityP(Clone)"));
@@ -217,10 +214,7 @@ public class ToggleEvent : MonoBehaviour
                     {
                         Destroy(GameObject.Find("StorePanel(Clone)"));
                     }
-                    if (GameObject.Find("SignInPanel(Clone)") != null)
-                    {
-                        Destroy(GameObject.Find("SignInPanel(Clone)"));
-                    }
+                    SignPanel.SetActive(false);
                     if (GameObject.Find("ActivityP(Clone)") == null)
                     {
                         GameObject ActivityP = Instantiate(PanelAllManager.Instance.PanelAll[1]);
@@ -267,10 +261,7 @@ public class ToggleEvent : MonoBehaviour
                     {
                         Destroy(GameObject.Find("StorePanel(Clone)"));
                     }
-                    if (GameObject.Find("SignInPanel(Clone)") != null)
-                    {
-                        Destroy(GameObject.Find("SignInPanel(Clone)"));
-                    }
+                    SignPanel.SetActive(false);
                     if (GameObject.Find("ActivityP(Clone)") != null)
                     {
                         Destroy(GameObject.Find("ActivityP(Clone)"));
@@ -319,10 +310,7 @@ public class ToggleEvent : MonoBehaviour
                     {
                         Destroy(GameObject.Find("StorePanel(Clone)"));
                     }
-                    if (GameObject.Find("SignInPanel(Clone)") != null)
-                    {
-                        Destroy(GameObject.Find("SignInPanel(Clone)"));
-                    }
+                    SignPanel.SetActive(false);
                     if (GameObject.Find("ActivityP(Clone)") != null)
                     {
                         Destroy(GameObject.Find("ActivityP(Clone)"));
@@ -388,10 +376,7 @@ public class ToggleEvent : MonoBehaviour
                     {
                         Destroy(GameObject.Find("StorePanel(Clone)"));
                     }
-                    if (GameObject.Find("SignInPanel(Clone)") != null)
-                    {
-                        Destroy(GameObject.Find("SignInPanel(Clone)"));
-                    }
+                    SignPanel.SetActive(false);
                     if (GameObject.Find("ActivityP(Clone)") != null)
                     {
                         Destroy(GameObject.Find("ActivityP(Clone)"));
