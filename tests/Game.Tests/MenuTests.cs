@@ -34,7 +34,7 @@ public class MenuTests : SceneTest
     [Fact]
     public void EachToggleOpensItsPanelUnderTheCanvasAndClosesTheOthers()
     {
-        LogIn();
+        LogInReturning();
         GiveStoreItsScript();
         GameObject right = Scene.Canvas.transform.Find("RightEventP").gameObject;
         GameObject sign = Scene.Canvas.transform.Find("SignPanel").gameObject;
@@ -73,14 +73,7 @@ public class MenuTests : SceneTest
     [Fact]
     public void ANewPlayersMenuStaysLockedUntilTheFirstGame()
     {
-        Scene = new LoginScene("127.0.0.1", MessageManager.E_loginPort.tsetPort);
-        Transform left = Scene.Canvas.transform.Find("LeftPanel");
-        Scene.Objects.First(o => o.name == "ToggleEvent").transform.SetParent(left, false);
-        Scene.Canvas.transform.Find("Toggles").SetParent(left, false);
-        Scene.Activate();
-        EngineHost.Step();
-        Press(KeyCode.Return);
-        Assert.True(StepUntil(() => HallManager.Instance.Rooms.Count > 0 && left.gameObject.activeSelf, 3000));
+        LogIn();
         EngineHost.Step();
         Assert.Equal(2, LoginTextManager.Instance.issuccess);
 

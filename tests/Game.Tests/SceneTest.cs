@@ -20,8 +20,7 @@ public abstract class SceneTest : IDisposable
 
     protected SceneTest()
     {
-        EngineHost.Reset();
-        typeof(EventDDispatcher).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+        NewEngine();
         Server = new GameServer(8002);
         Server.Log = false;
         Server.Start();
@@ -32,6 +31,25 @@ public abstract class SceneTest : IDisposable
         MMOGameSocket.Instance.Disconnect();
         EngineHost.Reset();
         Server.Dispose();
+    }
+
+    static void NewEngine()
+    {
+        EngineHost.Reset();
+        typeof(EventDDispatcher).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+    }
+
+    /// <summary>
+    /// Logs in, closes the game and logs the same device in again, as a returning player whose
+    /// menu is not locked.
+    /// </summary>
+    protected void LogInReturning()
+    {
+        LogIn();
+        MMOGameSocket.Instance.Disconnect();
+        NewEngine();
+        LogIn();
+        Assert.Equal(1, LoginTextManager.Instance.issuccess);
     }
 
     /// <summary>
