@@ -182,7 +182,6 @@ public class MMOGameSocket : MonoBehaviour
                 m_LogOnAccountSocket = true;
                 DataPattern = 1;
                 bool success = _AsynConnect.AsyncWaitHandle.WaitOne(3000, false);
-                _AsynConnect.AsyncWaitHandle.Close();
                 Socket socket = (Socket)_AsynConnect.AsyncState;
                 socket.EndConnect(_AsynConnect);
                 _AsynConnect = null;
