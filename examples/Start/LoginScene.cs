@@ -51,7 +51,7 @@ public class LoginScene
             audioManager.audioArray[i].name = ClipNames[i];
         }
 
-        string[] panelNames = { "AchievementPanel", "ActivityP", "ExchangePanel", "WinP", "GetHonorUI", "HPPanel", "LoadingPanel", "MainPanel", "MoppetListPanel", "PlaneKT", "ScenceSelectPanel", "StorePanel", "WAWAJI" };
+        string[] panelNames = { "AchievementPanel", "ActivityP", "ExchangePanel", "GetAchieveUI", "GetHonorUI", "HPPanel", "LoadingPanel", "MainPanel", "MoppetListPanel", "PlaneKT", "ScenceSelectPanel", "StorePanel", "WAWAJI" };
         for (int i = 0; i < panelNames.Length; i++)
         {
             Panels[i] = EngineHost.MakePrefab(new GameObject(panelNames[i]));

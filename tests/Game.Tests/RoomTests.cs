@@ -10,10 +10,6 @@ public abstract class RoomSceneTest : SceneTest
     protected Collider Claw;
     readonly List<GameObject> roots = new List<GameObject>();
 
-    // The test host keeps pool threads blocked, so socket callbacks would wait for new ones.
-    [System.Runtime.CompilerServices.ModuleInitializer]
-    internal static void MorePoolThreads() => System.Threading.ThreadPool.SetMinThreads(8, 8);
-
     protected static GameObject Kid(GameObject parent, string name) => LoginScene.Child(parent, name);
 
     protected static T Kid<T>(GameObject parent, string name) where T : Component => Kid(parent, name).AddComponent<T>();

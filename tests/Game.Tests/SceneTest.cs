@@ -33,6 +33,10 @@ public abstract class SceneTest : IDisposable
         Server.Dispose();
     }
 
+    // The test host keeps pool threads blocked, so socket callbacks would wait for new ones.
+    [System.Runtime.CompilerServices.ModuleInitializer]
+    internal static void MorePoolThreads() => ThreadPool.SetMinThreads(8, 8);
+
     static void NewEngine()
     {
         EngineHost.Reset();
