@@ -200,6 +200,7 @@ public class MessageManager : MonoBehaviour
         EventDDispatcher.Instance.AddEventListener((short)MsgIDS.MSG_S2C_Achievement, MSG_S2C_AchievementCallBack);
         EventDDispatcher.Instance.AddEventListener((short)MsgIDS.MSG_S2C_GetAchieve, MSG_S2C_GetAchieveCallBack);
         EventDDispatcher.Instance.AddEventListener((short)MsgIDS.MSG_S2C_Recharge, MSG_S2C_RechargeCallBack);
+        EventDDispatcher.Instance.AddEventListener((short)MsgIDS.MSG_S2C_DeleteAddress, MSG_S2C_DeleteAddressCallBack);
         EventDDispatcher.Instance.AddEventListener((short)MsgIDS.MSG_S2C_FriendRank, MSG_S2C_FriendRank);
 
         EventDDispatcher.Instance.AddEventListener((short)MsgIDS.MSG_S2C_LoginActivity, MSG_S2C_LoginActivity);

@@ -21,6 +21,7 @@ namespace ProtoBuf
         MSG_C2S_Cinfo = (int)Proto.ProtocolEnum.C2S_Cinfo,
         MSG_S2C_Cinfo = (int)Proto.ProtocolEnum.S2C_Cinfo,
         MSG_C2S_DeleteAddress = (int)Proto.ProtocolEnum.C2S_DeleteAddress,
+        MSG_S2C_DeleteAddress = (int)Proto.ProtocolEnum.S2C_DeleteAddress,
         MSG_C2S_Exchange = (int)Proto.ProtocolEnum.C2S_Exchange,
         MSG_S2C_Exchange = (int)Proto.ProtocolEnum.S2C_Exchange,
         MSG_C2S_Exitroom = (int)Proto.ProtocolEnum.C2S_Exitroom,
