@@ -71,9 +71,9 @@ public class GetAward : MonoBehaviour {
                 m_Sprite = DateManager.Instance.EmailAwardImage[i];
 
 
-                GameObject.Find(m_Prefab.name + "Moppet").GetComponent<Image>().sprite = m_Sprite;
-                GameObject.Find(m_Prefab.name + "MoppetName").GetComponent<Text>().text = GameInfo.wawaName[i];
-                GameObject.Find(m_Prefab.name + "MoppetCount").GetComponent<Text>().text = InquiryManager.Instance.MopptGet[i].ToString();
+                GameObject.Find(m_Prefab.name + "/Moppet").GetComponent<Image>().sprite = m_Sprite;
+                GameObject.Find(m_Prefab.name + "/MoppetName").GetComponent<Text>().text = GameInfo.wawaName[i];
+                GameObject.Find(m_Prefab.name + "/MoppetCount").GetComponent<Text>().text = InquiryManager.Instance.MopptGet[i].ToString();
 
                 m_Prefab.transform.SetParent(Moppetcontent, false);
             }
