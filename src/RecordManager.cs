@@ -103,6 +103,10 @@ public class RecordManager : MonoBehaviour
             {
                 WINorLose.Add(WINorLosess[i].suceess);
             }
+            if (GetAward.Instance != null)
+            {
+                GetAward.Instance.GetRecord();
+            }
         }
         else
         {
