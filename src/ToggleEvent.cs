@@ -272,6 +272,13 @@ public class ToggleEvent : MonoBehaviour
                         GameObject achievementPanel = Instantiate(PanelAllManager.Instance.PanelAll[0]);
                         achievementPanel.transform.SetParent(Tools.UIParent, false);
                         RecordManager.Instance.BobyType = new List<int>() { 0, 0, 0, 0, 0, 0, 0, 0 };
+                        RecordManager.Instance.AchieveWaWa.Clear();
+                        RecordManager.Instance.ScenceType.Clear();
+                        RecordManager.Instance.BABYTYPE.Clear();
+                        RecordManager.Instance.CatchTime.Clear();
+                        RecordManager.Instance.WINorLose.Clear();
+                        RecordManager.Instance.Money.Clear();
+                        MessageManager.Instance.MSG_C2S_Catchrecordquery();
                         MessageManager.Instance.MSG_C2S_Achievement();
                     }
 
