@@ -12,7 +12,7 @@ public class ClawTests : RoomSceneTest
         claw.transform.position = new Vector3(0, 5, 0);
         claw.Motor = Root("Motor");
         claw.Tubos = Root("Tubos");
-        claw.Gancho = Kid(claw.gameObject, "Gancho");
+        claw.Gancho = Ui(claw.gameObject, "Gancho");
         claw.Gancho.AddComponent<Animator>();
         claw.AlturaGancho = claw.Gancho.transform;
         claw.AlturaGancho.localPosition = new Vector3(0, -1, 0);
@@ -36,7 +36,7 @@ public class ClawTests : RoomSceneTest
         GameObject joystick = Root("Joystick");
         joystick.AddComponent<RectTransform>().sizeDelta = new Vector2(100, 100);
         ScrollCircle circle = joystick.AddComponent<ScrollCircle>();
-        circle.content = Kid<RectTransform>(joystick, "Knob");
+        circle.content = Ui<RectTransform>(joystick, "Knob");
         Root("Time").AddComponent<Text>().gameObject.AddComponent<TimeManager>();
         return circle;
     }

@@ -10,12 +10,6 @@ public abstract class RoomSceneTest : SceneTest
     protected Collider Claw;
     readonly List<GameObject> roots = new List<GameObject>();
 
-    protected static GameObject Kid(GameObject parent, string name) => LoginScene.Child(parent, name);
-
-    protected static T Kid<T>(GameObject parent, string name) where T : Component => Kid(parent, name).AddComponent<T>();
-
-    protected static GameObject Prefab(string name) => EngineHost.MakePrefab(new GameObject(name));
-
     protected GameObject Root(string name)
     {
         GameObject g = new GameObject(name);
@@ -58,15 +52,15 @@ public abstract class RoomSceneTest : SceneTest
         GameObject machine = p[12];
         foreach (string n in new[] { "feidie_prefab", "ClawBody", "CuboMotor", "ClawBodyTWO", "Tubos", "chengbao", "haidishijie" })
         {
-            Kid(machine, n).SetActive(false);
+            Ui(machine, n).SetActive(false);
         }
-        Kid<BoxCollider>(machine, "Wall");
-        Kid<BoxCollider>(machine, "Wall2");
-        foreach (GameObject points in new[] { Kid(machine, "GenericPoint"), Kid(machine, "castleGenericPoint") })
+        Ui<BoxCollider>(machine, "Wall");
+        Ui<BoxCollider>(machine, "Wall2");
+        foreach (GameObject points in new[] { Ui(machine, "GenericPoint"), Ui(machine, "castleGenericPoint") })
         {
             for (int i = 0; i < 15; i++)
             {
-                Kid(points, "p" + i).transform.localPosition = new Vector3(i, 0, 0);
+                Ui(points, "p" + i).transform.localPosition = new Vector3(i, 0, 0);
             }
         }
         GameObject[] prizes = new GameObject[8];
@@ -111,66 +105,66 @@ public abstract class RoomSceneTest : SceneTest
         date.textures = new Texture[8];
 
         MainView view = p[7].AddComponent<MainView>();
-        view.ChargeBtn = Kid<Button>(p[7], "ChargeBtn");
-        view.GameStartBtn = Kid<Button>(p[7], "GameStartBtn");
-        view.CoinProjectile = Kid(p[7], "CoinProjectile");
-        view.ZHUAmANAGER = Kid(p[7], "ZHUAmANAGER");
+        view.ChargeBtn = Ui<Button>(p[7], "ChargeBtn");
+        view.GameStartBtn = Ui<Button>(p[7], "GameStartBtn");
+        view.CoinProjectile = Ui(p[7], "CoinProjectile");
+        view.ZHUAmANAGER = Ui(p[7], "ZHUAmANAGER");
         view.CoinProjectile.SetActive(false);
         view.ZHUAmANAGER.SetActive(false);
         MainCreateCam mc = p[7].AddComponent<MainCreateCam>();
-        mc.StartGameObject = Kid(p[7], "StartGameObject");
-        mc.HPSlider = Kid<Slider>(p[7], "HPSlider");
-        mc.ShaderGames = Kid(p[7], "ShaderGames");
+        mc.StartGameObject = Ui(p[7], "StartGameObject");
+        mc.HPSlider = Ui<Slider>(p[7], "HPSlider");
+        mc.ShaderGames = Ui(p[7], "ShaderGames");
         mc.ShaderGames.SetActive(false);
-        GameObject joystick = Kid(p[7], "Joystick");
+        GameObject joystick = Ui(p[7], "Joystick");
         joystick.AddComponent<RectTransform>().sizeDelta = new Vector2(100, 100);
-        joystick.AddComponent<ScrollCircle>().content = Kid<RectTransform>(joystick, "Knob");
-        Kid<Text>(p[7], "Time").gameObject.AddComponent<TimeManager>();
+        joystick.AddComponent<ScrollCircle>().content = Ui<RectTransform>(joystick, "Knob");
+        Ui<Text>(p[7], "Time").gameObject.AddComponent<TimeManager>();
 
         LoadingTime loading = p[6].AddComponent<LoadingTime>();
-        loading.Sima = Kid<Slider>(p[6], "Slider");
-        loading.Sima2 = Kid<Image>(p[6], "Image");
+        loading.Sima = Ui<Slider>(p[6], "Slider");
+        loading.Sima2 = Ui<Image>(p[6], "Image");
         p[5].tag = "hpmanager";
         p[5].AddComponent<HPmanager>();
         MoppetView list = p[9].AddComponent<MoppetView>();
-        list.content = Kid(p[9], "Content").transform;
-        Kid(p[9], "UIwawaList");
-        Kid<Text>(p[9], "BeanNumber");
+        list.content = Ui(p[9], "Content").transform;
+        Ui(p[9], "UIwawaList");
+        Ui<Text>(p[9], "BeanNumber");
         SelectScenceView select = p[10].AddComponent<SelectScenceView>();
-        select.DollBtn = Kid<Button>(p[10], "DollBtn");
-        select.CastleBtn = Kid<Button>(p[10], "CastleBtn");
-        select.SeaBtn = Kid<Button>(p[10], "SeaBtn");
+        select.DollBtn = Ui<Button>(p[10], "DollBtn");
+        select.CastleBtn = Ui<Button>(p[10], "CastleBtn");
+        select.SeaBtn = Ui<Button>(p[10], "SeaBtn");
         Resources.Add("Prefab/ScenceSelectPanel", p[10]);
         GetAchieveUI achieve = p[3].AddComponent<GetAchieveUI>();
-        achieve.achievenametext = Kid<Text>(p[3], "Name");
-        achieve.closeAchieveBtn = Kid<Button>(p[3], "Close");
-        achieve.DoPanel = Kid(p[3], "DoPanel");
+        achieve.achievenametext = Ui<Text>(p[3], "Name");
+        achieve.closeAchieveBtn = Ui<Button>(p[3], "Close");
+        achieve.DoPanel = Ui(p[3], "DoPanel");
 
         GameObject button = Prefab("MoppetOneBtn");
         MoppetoneBtn one = button.AddComponent<MoppetoneBtn>();
-        one.rawImage = Kid<RawImage>(button, "RawImage");
-        one.wawaNametx = Kid<Text>(button, "Name");
-        one.BeanNumbertx = Kid<Text>(button, "Bean");
-        one.wawanumbertx = Kid<Text>(button, "Number");
+        one.rawImage = Ui<RawImage>(button, "RawImage");
+        one.wawaNametx = Ui<Text>(button, "Name");
+        one.BeanNumbertx = Ui<Text>(button, "Bean");
+        one.wawanumbertx = Ui<Text>(button, "Number");
         SelectRoomP selectRoom = button.AddComponent<SelectRoomP>();
         selectRoom.SelectRoomBtn = button.AddComponent<Button>();
         selectRoom.SelectRoomText = one.wawanumbertx;
         Resources.Add("Prefab/MoppetOneBtn", button);
         GameObject winP = Prefab("WinP");
-        winP.AddComponent<WinPanel>().wEnterRoom = Kid<Button>(winP, "Again");
+        winP.AddComponent<WinPanel>().wEnterRoom = Ui<Button>(winP, "Again");
         imga digits = winP.AddComponent<imga>();
-        digits.im1 = Kid(winP, "im1");
-        digits.im2 = Kid(winP, "im2");
-        digits.im3 = Kid(winP, "im3");
-        digits.im4 = Kid(winP, "im4");
-        digits.Result = Kid(winP, "Result");
+        digits.im1 = Ui(winP, "im1");
+        digits.im2 = Ui(winP, "im2");
+        digits.im3 = Ui(winP, "im3");
+        digits.im4 = Ui(winP, "im4");
+        digits.Result = Ui(winP, "Result");
         for (int i = 0; i < 4; i++)
         {
-            Kid<Image>(digits.Result, "d" + i);
+            Ui<Image>(digits.Result, "d" + i);
         }
         Resources.Add("WinP", winP);
         GameObject loseP = Prefab("LoseP");
-        loseP.AddComponent<LosePanel>().lEnterRoom = Kid<Button>(loseP, "Again");
+        loseP.AddComponent<LosePanel>().lEnterRoom = Ui<Button>(loseP, "Again");
         Resources.Add("LoseP", loseP);
         Activate();
     }

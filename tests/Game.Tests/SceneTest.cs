@@ -114,6 +114,15 @@ public abstract class SceneTest : IDisposable
         }
     }
 
+    /// <summary>
+    /// A blank placeholder: a child object, or a child carrying one component, or a prefab.
+    /// </summary>
+    protected static GameObject Ui(GameObject parent, string name) => LoginScene.Child(parent, name);
+
+    protected static T Ui<T>(GameObject parent, string name) where T : Component => Ui(parent, name).AddComponent<T>();
+
+    protected static GameObject Prefab(string name) => EngineHost.MakePrefab(new GameObject(name));
+
     protected static bool Logged(string text)
     {
         return EngineHost.Logs.Any(l => l.Contains(text));

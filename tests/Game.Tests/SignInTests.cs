@@ -6,12 +6,6 @@ using Xunit;
 /// <summary>Shared setup of the menu jobs' tests: placeholders and a won game.</summary>
 public abstract class JobTests : SceneTest
 {
-    protected static GameObject Ui(GameObject parent, string name) => LoginScene.Child(parent, name);
-
-    protected static T Ui<T>(GameObject parent, string name) where T : Component => Ui(parent, name).AddComponent<T>();
-
-    protected static GameObject Prefab(string name) => EngineHost.MakePrefab(new GameObject(name));
-
     protected static Sprite[] Sprites(int n)
     {
         Sprite[] s = new Sprite[n];
