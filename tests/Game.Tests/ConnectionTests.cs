@@ -60,7 +60,7 @@ public class ConnectionTests : SceneTest
     [Fact]
     public void ALostConnectionDispatchesSocketMessageAndCallsOnConnectFail()
     {
-        StartScene();
+        LogIn();
         string message = null;
         bool failed = false;
         EventDDispatcher.Instance.AddEventListener<SocketMessage>(e => message = e.Message);

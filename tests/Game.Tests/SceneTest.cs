@@ -76,6 +76,8 @@ public abstract class SceneTest : IDisposable
         StartScene();
         Press(KeyCode.Return);
         Assert.True(StepUntil(() => HallManager.Instance.Rooms.Count > 0 && DateManager.Instance.InviteCode != null));
+        // The replies can all come in one frame: one more lets what login showed run its Start.
+        EngineHost.Step();
     }
 
     protected void Press(KeyCode key)
