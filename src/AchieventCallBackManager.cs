@@ -41,8 +41,8 @@ public class AchieventCallBackManager : MonoBehaviour
                 this.GetHonorUI = GetHonorUI.GetComponent<GetHonorUI>();
                 this.GetHonorUI.minhonoricon.sprite = this.GetHonorUI.GethonorImagelist[DateManager.honorMlevel - 1].sprite;
                 this.GetHonorUI.maxhonoricon.sprite = this.GetHonorUI.GethonorImagelist[DateManager.honorMlevel].sprite;
-                this.GetHonorUI.minhonorText.sprite = this.GetHonorUI.GethonorNameImagelist[HonorManager.Instance.honerLevel - 1].sprite;
-                this.GetHonorUI.maxhonorText.sprite = this.GetHonorUI.GethonorNameImagelist[HonorManager.Instance.honerLevel].sprite;
+                this.GetHonorUI.minhonorText.sprite = this.GetHonorUI.GethonorNameImagelist[DateManager.honorMlevel - 1].sprite;
+                this.GetHonorUI.maxhonorText.sprite = this.GetHonorUI.GethonorNameImagelist[DateManager.honorMlevel].sprite;
                 Debug.LogError("荣誉升级了");
             }
 
@@ -70,6 +70,7 @@ public class AchieventCallBackManager : MonoBehaviour
 
             //按照返回的数组大小，清理静态列表中存储的数据。
             AchievementManager.Task.Clear();
+            Player.AchieveNumberTemp = 0;
             AchievementManager.Task.Add(Achievementobj.achieve.achone);
             AchievementManager.Task.Add(Achievementobj.achieve.achtwo);
             AchievementManager.Task.Add(Achievementobj.achieve.achthree);

@@ -107,6 +107,7 @@ public class ConfirmDate : MonoBehaviour
         Player.TypeThirteenCount = 0;
         Player.TypeFourteenCount = 0;
         Player.TypeFivteenCount = 0;
+        GameInfo.WaWaTypwList.Clear();
     }
 
 

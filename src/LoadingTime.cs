@@ -25,7 +25,6 @@ public class LoadingTime : MonoBehaviour {
         m_Instance = this;
 
         InstWAWAJI.Instance.CreatDollmachine();
-        RandomInstance.Instance.StartInstant();
       
     }
 	
@@ -40,6 +39,7 @@ public class LoadingTime : MonoBehaviour {
         {
             isok = false;
             SelectScenceView.Instance.JoionRoom();
+            RandomInstance.Instance.StartInstant();
             ToggleEvent.Instance.SignPanel.SetActive(false);
             SelectScenceView.Instance.ControllerCollider();
 

@@ -119,12 +119,12 @@ public class MainView : MonoBehaviour
                     PlayDonghua.Instance.Anmit.SetBool("IxFly", true);
                     AudioManager.Instance.GetAudioClip("Enter", AudioManager.audioSouce);
                     MessageManager.Instance.MSG_C2SStartgame();
+                    //开始游戏禁止按钮
+                    ChargeBtn.interactable = false;
+                    GameStartBtn.interactable = false;
+                    ScrollCircle.isok = true;
                 }
             }
-            //开始游戏禁止按钮
-            ChargeBtn.interactable = false;
-            GameStartBtn.interactable = false;
-            ScrollCircle.isok = true;
         }
         else
         {

@@ -10,7 +10,6 @@ public class AchievementTests : JobTests
     void Prepare()
     {
         LogInReturning();
-        Player.AchieveNumberTemp = 0;
         Add<AchieventCallBackManager>(null, "AchieventCallBackManager", a => a.GameRoot = Scene.Canvas.transform);
 
         GameObject item = Prefab("AchieveItem");
@@ -92,6 +91,7 @@ public class AchievementTests : JobTests
         Assert.Equal(100, DateManager.bean);
         GetHonorUI up = GameObject.Find("GetHonorUI(Clone)").GetComponent<GetHonorUI>();
         Assert.Same(up.GethonorImagelist[2].sprite, up.maxhonoricon.sprite);
+        Assert.Same(up.GethonorNameImagelist[2].sprite, up.maxhonorText.sprite);
         Assert.Same(btn[2], State(items[11]));
 
         AchievementManager.Instance.EnterHonorPanel();
@@ -105,6 +105,12 @@ public class AchievementTests : JobTests
         items = Open();
         Assert.Equal("1/3", items[12].NumText.text);
         Assert.Same(AchievementManager.Instance.BtnImage[2], State(items[8]));
+
+        ToggleEvent.Instance.SignInToggle.isOn = true;
+        EngineHost.Step();
+        Open();
+        EngineHost.Step();
+        Assert.Equal(new[] { "2", "10" }, new[] { AchievementManager.Instance.AchieveCount.text, AchievementManager.Instance.TextCount.text });
     }
 
     [Fact]

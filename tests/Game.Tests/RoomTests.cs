@@ -266,6 +266,12 @@ public class RoomTests : RoomSceneTest
         Assert.Equal(6, Player.PlayerWaWaType);
         Assert.Equal("wawa6(Clone)", RandomInstance.Instance.Shiliwawa[0].name);
         Assert.Equal("gamein2", AudioManager.Instance.DollM.clip.name);
+
+        MainView.Instance.MainSelectSenceClick();
+        Assert.True(StepUntil(() => !Has("MainPanel(Clone)")));
+        EnterRoom(v => v.SeasOnClick());
+        Assert.Equal(101, Player.PlayerRoomTemp);
+        Assert.All(RandomInstance.Instance.Shiliwawa, w => Assert.Equal("wawa0(Clone)", w.name));
         Assert.False(Logged("NullReferenceException"));
     }
 }

@@ -85,5 +85,14 @@ public class ShippingTests : BagTests
 
         Assert.Equal("0", Chosen());
         Assert.True(StepUntil(() => Owned(0, 0) && Owned(2, 0)));
+
+        Win(0);
+        bag = OpenBag(3);
+        Counter(0).MoppetToggle.isOn = true;
+        Counter(0).EmailAdd();
+        Send();
+        Assert.True(StepUntil(() => Owned(0, 0)));
+        Settle();
+        Assert.False(Logged("娃娃数量不足"));
     }
 }

@@ -45,6 +45,8 @@ public class StartGameTests : RoomSceneTest
         Settle();
         Assert.Equal(0, replies);
         Assert.False(MainView.Instance.CoinProjectile.activeSelf);
+        Assert.True(MainView.Instance.GameStartBtn.interactable && MainView.Instance.ChargeBtn.interactable);
+        Assert.False(ScrollCircle.isok);
 
         Player.PlayerWaWaType = 0;
         StartManager.Istartgame = true;
