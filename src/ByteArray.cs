@@ -93,12 +93,11 @@ public class ByteArray : MemoryStream
     }
 
     /// <summary>
-    /// The UTF-8 bytes are reversed, then appended after a four-byte length prefix.
+    /// The UTF-8 bytes are appended in their own order after a four-byte length prefix.
     /// </summary>
     public void WriteString(string value)
     {
         byte[] buffer = System.Text.Encoding.UTF8.GetBytes(value);
-        Array.Reverse(buffer);
         WriteInt(buffer.Length);
         bytes.AddRange(buffer);
     }

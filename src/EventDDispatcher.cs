@@ -110,7 +110,11 @@ public class EventDDispatcher : IDDispatcher
         {
             Delegate currentDel = Delegate.RemoveAll(d, listener);
 
-            if (currentDel == null)
+            if (currentDel != null)
+            {
+                eventListners[eventType] = currentDel;
+            }
+            else
             {
                 eventListners.Remove(eventType);
             }

@@ -176,12 +176,14 @@ public class MMOGameSocket : MonoBehaviour
             m_Client = new Socket(family, SocketType.Stream, ProtocolType.Tcp);
             try
             {
+                IsDisconnected = false;
                 _AsynConnect = m_Client.BeginConnect(new IPEndPoint(IPAddress.Parse(ip), port), ConnectCallback, m_Client);
                 m_CheckSendQuene = new Action(OnCheckSendQueueCallBack);
-                IsDisconnected = false;
                 m_LogOnAccountSocket = true;
                 DataPattern = 1;
                 bool success = _AsynConnect.AsyncWaitHandle.WaitOne(3000, false);
+                if (!success)
+                    throw new TimeoutException();
                 Socket socket = (Socket)_AsynConnect.AsyncState;
                 socket.EndConnect(_AsynConnect);
                 _AsynConnect = null;
@@ -196,6 +198,7 @@ public class MMOGameSocket : MonoBehaviour
                         m_Client.SendBufferSize = 40000;
                     }
                   
+                    m_ReceiveMS.SetLength(0);
                     ReceiveMsg();
                     Debug.LogError("连接服务器成功");
                     times = true;
@@ -209,6 +212,7 @@ public class MMOGameSocket : MonoBehaviour
             catch (Exception ex)
             {
                 Debug.LogError("连接服务器失败");
+                m_Client.Close();
                 Invoke("DisAppear", 2);
 
                 InformDisconnected();
@@ -218,7 +222,7 @@ public class MMOGameSocket : MonoBehaviour
     void ConnectCallback(IAsyncResult ar)
     {
         
-        m_NotifyConnectOK = true;
+        m_NotifyConnectOK = ((Socket)ar.AsyncState).Connected;
 
     }
     private string m_CurrConnectIP = string.Empty;
@@ -231,6 +235,7 @@ public class MMOGameSocket : MonoBehaviour
 
             if (m_Client != null)
             {
+                IsDisconnected = true;
                 if (m_Client.Connected)
                     m_Client.Close();
 
@@ -304,6 +309,10 @@ public class MMOGameSocket : MonoBehaviour
                 Debuger.Log("进行断开连接");
                 m_Client.BeginDisconnect(true, DisconnectCallback, m_Client);
             }
+            else
+            {
+                BeginConnectServer(m_CurrConnectIP, m_CurrConnectPort);
+            }
         }
         catch (Exception ex)
         {
@@ -358,6 +367,7 @@ public class MMOGameSocket : MonoBehaviour
         {
             Debug.LogError("网络错误");
             Invoke("DisAppear", 2);
+            InformDisconnected();
         }
     }
     private void Send(byte[] buffer)
@@ -369,13 +379,21 @@ public class MMOGameSocket : MonoBehaviour
         catch (Exception ex)
         {
             Debug.LogError("异常"+ex.ToString());
+            InformDisconnected();
         }
     }
 
     void SendCallBack(IAsyncResult ar)
     {
-        m_Client.EndSend(ar);
-        OnCheckSendQueueCallBack();
+        try
+        {
+            m_Client.EndSend(ar);
+            OnCheckSendQueueCallBack();
+        }
+        catch (Exception ex)
+        {
+            Debug.LogError("异常"+ex.ToString());
+        }
     }
     private void ReceiveMsg()
     {
@@ -406,6 +424,7 @@ public class MMOGameSocket : MonoBehaviour
                 int length = el.EndReceive(ar);
                 if (length == 0)
                 {
+                    InformDisconnected();
                     return;
                 }
 
@@ -486,7 +505,8 @@ public class MMOGameSocket : MonoBehaviour
         catch (Exception ex)
         {
             Debug.Log ("断开服务器连接");
-            InformDisconnected();
+            if (ar.AsyncState == m_Client)
+                InformDisconnected();
         }
     }
 

@@ -768,8 +768,8 @@ public class MessageManager : MonoBehaviour
     {
         using (ByteArray Data = new ByteArray())
         {
-            protobuf.S2C_Hp S2C_Hp = new protobuf.S2C_Hp();
-            ProtoBuf.Serializer.Serialize(Data, S2C_Hp);
+            protobuf.C2S_Hp c2s_Hp = new protobuf.C2S_Hp();
+            ProtoBuf.Serializer.Serialize(Data, c2s_Hp);
 
             Byte[] transData = new byte[]{                 
                          };

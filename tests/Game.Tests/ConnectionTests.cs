@@ -113,6 +113,101 @@ public class ConnectionTests : SceneTest
     }
 
     [Fact]
+    public void ARefusedConnectFailsWithoutReportingAConnection()
+    {
+        TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+        listener.Start();
+        int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+        listener.Stop();
+        bool connected = false;
+        bool failed = false;
+        MMOGameSocket.Instance.OnConnect = ok => connected = ok;
+        MMOGameSocket.Instance.OnConnectFail = () => failed = true;
+
+        MMOGameSocket.Instance.BeginConnectServer("127.0.0.1", port);
+
+        Assert.True(StepUntil(() => failed));
+        Assert.False(connected);
+    }
+
+    [Fact]
+    public void AConnectThatGetsNoAnswerGivesUpAfterThreeSeconds()
+    {
+        // A listener whose backlog is full drops the next connect's handshake unanswered.
+        TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+        listener.Start(1);
+        int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+        for (int i = 0; i < 2; i++)
+        {
+            new Socket(SocketType.Stream, ProtocolType.Tcp).Connect(IPAddress.Loopback, port);
+        }
+        bool failed = false;
+        MMOGameSocket.Instance.OnConnectFail = () => failed = true;
+
+        bool returned = System.Threading.Tasks.Task.Run(() => MMOGameSocket.Instance.BeginConnectServer("127.0.0.1", port)).Wait(6000);
+        listener.Stop();
+
+        Assert.True(returned);
+        Assert.True(StepUntil(() => failed));
+    }
+
+    [Fact]
+    public void ConnectingAgainWhileConnectedClosesTheOldSocketAndJoinsAgain()
+    {
+        List<string> got = new List<string>();
+        bool failed = false;
+        Socket first = RawPeer(got);
+        MMOGameSocket.Instance.OnConnectFail = () => failed = true;
+        TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+        listener.Start();
+
+        MMOGameSocket.Instance.BeginConnectServer("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port);
+
+        Assert.True(listener.Server.Poll(3000000, SelectMode.SelectRead));
+        Socket second = listener.AcceptSocket();
+        Assert.True(first.Poll(3000000, SelectMode.SelectRead));
+        Send(second, Frame(500, 4));
+        Assert.True(StepUntil(() => got.Count == 1));
+        Settle(3);
+        Assert.False(failed);
+        Assert.Equal(new[] { "500:4" }, got);
+        listener.Stop();
+        second.Close();
+    }
+
+    [Fact]
+    public void AServerThatClosesMidPacketIsReportedAndTheNextConnectionStartsClean()
+    {
+        List<string> got = new List<string>();
+        bool failed = false;
+        Socket peer = RawPeer(got);
+        MMOGameSocket.Instance.OnConnectFail = () => failed = true;
+        Send(peer, Frame(500, 7, 8, 9)[..3]);
+
+        peer.Close();
+
+        Assert.True(StepUntil(() => failed));
+        List<string> after = new List<string>();
+        peer = RawPeer(after);
+        Send(peer, Frame(501, 1));
+        Assert.True(StepUntil(() => after.Count == 1));
+        Assert.Equal(new[] { "501:1" }, after);
+        peer.Close();
+    }
+
+    [Fact]
+    public void AStringIsWrittenAfterItsLengthInItsOwnByteOrder()
+    {
+        ByteArray data = new ByteArray();
+
+        data.WriteString("登录");
+
+        byte[] text = System.Text.Encoding.UTF8.GetBytes("登录");
+        Assert.Equal(new byte[] { 0, 0, 0, 6 }, data.Buffer[..4]);
+        Assert.Equal(text, data.Buffer[4..]);
+    }
+
+    [Fact]
     public void TheDispatcherCallsWhatIsAddedUntilItIsRemoved()
     {
         List<string> got = new List<string>();
@@ -133,7 +228,13 @@ public class ConnectionTests : SceneTest
         d.RemoveEventListener(typed);
         d.Dispatch(9, new byte[0]);
         d.Dispatch(new SocketMessage { Message = "gone" });
+        EventDelegate<SocketMessage> other = e => got.Add("other " + e.Message);
+        d.AddEventListener(typed);
+        d.AddEventListener(other);
+        d.AddEventListener(typed);
+        d.RemoveEventAllListener(typed);
+        d.Dispatch(new SocketMessage { Message = "all" });
 
-        Assert.Equal(new[] { "first2", "second9", "typed", "second9" }, got);
+        Assert.Equal(new[] { "first2", "second9", "typed", "second9", "other all" }, got);
     }
 }
