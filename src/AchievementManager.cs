@@ -103,6 +103,11 @@ public class AchievementManager : MonoBehaviour
     /// </summary>
     public void GetAchievementList()
     {
+        for (int i = 0; i < achievmentitemlist.Count; i++)
+        {
+            Destroy(achievmentitemlist[i].gameObject);
+        }
+        achievmentitemlist.Clear();
         for (int i = 0; i < GameInfo.TaskList.Count; i++)
         {
             if (i < 8)
@@ -143,6 +148,7 @@ public class AchievementManager : MonoBehaviour
               && achievmentitemlist[g.transform.parent.GetComponent<AchievementItem>().btnAchievementItemID].missComStateBtnStates == 1)
             {
                 achievmentitemlist[g.transform.parent.GetComponent<AchievementItem>().btnAchievementItemID].StateBtn.GetComponent<Image>().sprite = BtnImage[2];
+                achievmentitemlist[g.transform.parent.GetComponent<AchievementItem>().btnAchievementItemID].missComStateBtnStates = 2;
                 intihonorlevel();
                 MessageManager.Instance.MSG_C2S_GetAchieve(g.transform.parent.GetComponent<AchievementItem>().btnAchievementItemID);
             }

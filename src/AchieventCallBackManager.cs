@@ -10,7 +10,7 @@ public class AchieventCallBackManager : MonoBehaviour
     private int lv2;
 
     // Use this for initialization
-    void Start()
+    void OnEnable()
     {
         MessageManager.Instance.Action_MSG_S2C_Achievement += MSG_Achievement;//注册成就系统
         MessageManager.Instance.Action_MSG_S2C_GetAchieve += MSG_GetAchievement; //注册 领取成就
@@ -71,6 +71,10 @@ public class AchieventCallBackManager : MonoBehaviour
             //按照返回的数组大小，清理静态列表中存储的数据。
             AchievementManager.Task.Clear();
             Player.AchieveNumberTemp = 0;
+            AchievementManager.Instance.AchieveGeti.Clear();
+            AchievementManager.Instance.AchieveGet.Clear();
+            AchievementManager.Instance.AchieveNoti.Clear();
+            AchievementManager.Instance.AchieveNot.Clear();
             AchievementManager.Task.Add(Achievementobj.achieve.achone);
             AchievementManager.Task.Add(Achievementobj.achieve.achtwo);
             AchievementManager.Task.Add(Achievementobj.achieve.achthree);

@@ -83,7 +83,7 @@ public class ActivityP : MonoBehaviour {
             i = 0;
         }
 
-        IntergralAppear.Instance.isTipActivityP = false;
+        IntergralAppear.Instance.isTipActivityP = !check.enabled;
     }
 
 }

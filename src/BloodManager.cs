@@ -25,7 +25,7 @@ public class BloodManager : MonoBehaviour {
 
 
     // Use this for initialization
-    void Start () {
+    void OnEnable () {
         MessageManager.Instance.Action_MSG_S2C_Hp += new System.Action<S2C_Hp>(MSG_HP);
 
     }

@@ -13,7 +13,7 @@ public class CoinExchangeManager : MonoBehaviour
         m_Instance = this;
     }
     // Use this for initialization
-    void Start()
+    void OnEnable()
     {
         MessageManager.Instance.Action_MSG_S2C_Exchange += GoldCoinExchange;
     }

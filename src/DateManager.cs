@@ -47,7 +47,7 @@ public class DateManager : MonoBehaviour {
     {
         m_Instance = this;
     }
-	void Start () {
+	void OnEnable () {
         MessageManager.Instance.Action_MSG_S2C_Cinfo += MSG_Cinfo;
     }
     /// <summary>

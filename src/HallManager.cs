@@ -21,7 +21,7 @@ public class HallManager : MonoBehaviour {
 
 
     // Use this for initialization
-    void Start()
+    void OnEnable()
     {
         MessageManager.Instance.Action_MSG_S2C_Hall += MSG_S2C_Hall;
     }
@@ -29,6 +29,11 @@ public class HallManager : MonoBehaviour {
     private void MSG_S2C_Hall(S2C_Hall HallMess)
     {
         Rooms.Clear();
+        WAWAType.Clear();
+        RoomDou.Clear();
+        WaWaValue.Clear();
+        FielyDic.Clear();
+        WAWALEIXING.Clear();
         int RoomNum = HallMess.roomnum;
         List<number> roomidList = new List<number>();
         roomidList = HallMess.roomid;

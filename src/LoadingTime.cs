@@ -47,7 +47,7 @@ public class LoadingTime : MonoBehaviour {
         if (Sima.value == 1f)
         {
             StartCoroutine(DelayDes());
-            Destroy(this.gameObject);
+            enabled = false;
             if (LoginTextManager.Instance.issuccess == 2)
             {
                 MainCreateCam.Instance.ShaderGames.SetActive(true);
@@ -61,5 +61,6 @@ public class LoadingTime : MonoBehaviour {
     IEnumerator DelayDes()
     {
         yield return new WaitForSeconds(2);
+        Destroy(this.gameObject);
     }
 }

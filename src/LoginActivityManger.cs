@@ -55,6 +55,12 @@ public class LoginActivityManger : MonoBehaviour
         }
     }
 
+    void OnDestroy()
+    {
+        MessageManager.Instance.Action_MSG_S2C_LoginActivity -= MSG_S2C_LoginActivityCall;
+        MessageManager.Instance.Action_MSG_S2C_Invitecode -= MSG_S2C_InvitecodeCall;
+    }
+
     void TipMessage(string Tip)
     {
         TipText.text = Tip;

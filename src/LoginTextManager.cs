@@ -26,9 +26,12 @@ public class LoginTextManager : MonoBehaviour {
         m_Instance = this;
     }
 
+    void OnEnable () {
+        MessageManager.Instance.Action_MSG_S2C_Login += new System.Action<S2C_Login>(M_Login);
+    }
+
     // Use this for initialization
     void Start () {
-        MessageManager.Instance.Action_MSG_S2C_Login += new System.Action<S2C_Login>(M_Login);
 
 
 

@@ -21,7 +21,7 @@ public class OrderManager : MonoBehaviour
     {
         OrderManager.m_Instance = this;
     }
-    void Start()
+    void OnEnable()
     {
         MessageManager.Instance.Action_MSG_S2C_Backstage += this.MSG_SendOrder;  
     }
@@ -31,6 +31,10 @@ public class OrderManager : MonoBehaviour
         string ErrorMessage = OrderMessage.BackstageResult.errormessage;
         List<protobuf.AddressInfo> result = new List<protobuf.AddressInfo>();
         result = OrderMessage.AddressInfoResult;
+        DefeatCount.Clear();
+        NameCount.Clear();
+        PhoneCount.Clear();
+        AdressCount.Clear();
         for (int i = 0; i < result.Count; i++)
         {
             DefeatCount.Add(result[i].@default);

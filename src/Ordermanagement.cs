@@ -25,7 +25,7 @@ public class Ordermanagement : MonoBehaviour {
     {
         Ordermanagement.m_Instance = this;
     }
-    void Start()
+    void OnEnable()
     {
         MessageManager.Instance.Action_MSG_S2C_QueryAddress += this.OrderManggs;
         
@@ -34,6 +34,11 @@ public class Ordermanagement : MonoBehaviour {
     {
         int issuccess = dingdanguanli.QueryAddressResult.issuccess;
         string ErrorMessage = dingdanguanli.QueryAddressResult.errormessage;
+        ORNameCount.Clear();
+        ORPhoneCount.Clear();
+        ORAdressCount.Clear();
+        ORDefeatCount.Clear();
+        AdressId.Clear();
         for (int i = 0; i < dingdanguanli.AddressInfoResult.Count; i++)
         {
             ORNameCount.Add(dingdanguanli.AddressInfoResult[i].name);

@@ -5,7 +5,7 @@ public class PayManager : MonoBehaviour {
     {
         MessageManager.Instance.MSG_C2S_Exchange(int.Parse(zuanshinum));
     }
-    void Start () {
+    void OnEnable () {
         MessageManager.Instance.Action_MSG_S2C_Recharge += MSG_rECHER;
 	}
     private void MSG_rECHER(S2C_Recharge obj)

@@ -17,10 +17,13 @@ public class RecordManager : MonoBehaviour
     {
         m_Instance = this;
     }
-    void Start()
+    void OnEnable()
     {
         MessageManager.Instance.Action_MSG_S2C_Catchrecordsave += MSGRecordSave;
         MessageManager.Instance.Action_MSG_S2C_Catchrecordquery += RecordQuery;
+    }
+    void Start()
+    {
         BobyType = new List<int>() {0,0,0,0,0,0,0,0 };
 
 

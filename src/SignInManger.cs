@@ -12,10 +12,12 @@ public class SignInManger : MonoBehaviour {
     private List<int> everysignmessage;
 
 
+    void OnEnable () {
+        MessageManager.Instance.Action_MSG_S2C_sign += MSG_Sign;
+    }
+
     // Use this for initialization
     void Start () {
-        MessageManager.Instance.Action_MSG_S2C_sign += MSG_Sign;
-
         everysignmessage = new List<int>();
         for (int i = 0; i < itemimage.Length; i++)
         {

@@ -50,9 +50,7 @@ public class WriteAdsView : MonoBehaviour
             }
             else
             {
-                if (!Ordermanagement.Instance.ORNameCount.Contains(ResevceInputField.text) &&
-                   !Ordermanagement.Instance.ORPhoneCount.Contains(PhoneInputField.text) &&
-                   !Ordermanagement.Instance.ORAdressCount.Contains(CityInputField.text))
+                if (!Ordermanagement.Instance.ORAdressCount.Contains(CityInputField.text))
                 {
                     if (AddressToggle.isOn)
                     {
@@ -95,7 +93,7 @@ public class WriteAdsView : MonoBehaviour
     public bool IsHandset(string str_handset)
     {
 
-        return System.Text.RegularExpressions.Regex.IsMatch(str_handset, @"^[1]+[3,4,5,7,8,9]+\d{9}");
+        return System.Text.RegularExpressions.Regex.IsMatch(str_handset, @"^1[345789]\d{9}$");
     }
 
 

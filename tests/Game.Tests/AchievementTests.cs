@@ -131,4 +131,26 @@ public class AchievementTests : JobTests
         Assert.Equal(0, DateManager.honorMvalue);
         Assert.Equal(40, DateManager.bean);
     }
+
+    [Fact]
+    public void ASecondListReplyReplacesTheItemsThatClaimsLookUp()
+    {
+        Prepare();
+        Win(0);
+        List<AchievementItem> first = Open().ToList();
+        Claim(first[8]);
+        Assert.True(StepUntil(() => DateManager.honorMvalue == 5));
+
+        MessageManager.Instance.MSG_C2S_Achievement();
+        List<AchievementItem> items = AchievementManager.Instance.achievmentitemlist;
+        Assert.True(StepUntil(() => !items.Contains(first[8])));
+        EngineHost.Step();
+        Assert.Equal(13, items.Count);
+        Assert.Equal(13, AchievementManager.Instance.Moppetcontent.childCount);
+        Assert.Equal(new[] { 8 }, AchievementManager.Instance.AchieveGeti);
+        Assert.Equal(11, AchievementManager.Instance.AchieveNoti.Count);
+        Claim(items[11]);
+        Assert.True(StepUntil(() => DateManager.honorMvalue == 10));
+        Assert.Same(AchievementManager.Instance.BtnImage[2], State(items[11]));
+    }
 }

@@ -109,4 +109,22 @@ public class AddressTests : JobTests
         Assert.True(StepUntil(() => deleted && rows.childCount == 0));
         Query(0);
     }
+
+    [Fact]
+    public void RepliesAfterAReopenReplaceTheListAndAKnownRecipientCanAddAnotherAddress()
+    {
+        Prepare();
+        Assert.Equal("保存成功", Save("张三", "13800000000", "北京市"));
+        Query(1);
+        Query(1);
+        Assert.Equal(new[] { "张三" }, Ordermanagement.Instance.ORNameCount);
+        Wait(3.1f);
+
+        OrderManager.Instance.gameObject.SetActive(false);
+        OrderManager.Instance.gameObject.SetActive(true);
+        Assert.Equal("保存成功", Save("张三", "13800000000", "上海市"));
+        Assert.True(StepUntil(() => OrderManager.Instance.OrderImage.activeSelf));
+        Query(2);
+        Assert.Equal(new[] { "北京市", "上海市" }, Ordermanagement.Instance.ORAdressCount);
+    }
 }

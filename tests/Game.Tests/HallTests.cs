@@ -72,4 +72,20 @@ public class HallTests : SceneTest
         Assert.Equal(new[] { 11, 12, 13 }, HallManager.Instance.RoomDou);
         Assert.Equal(3, Player.PlayerWaWaType);
     }
+
+    [Fact]
+    public void ASecondHallMessageReplacesTheFirst()
+    {
+        LogIn();
+        DateManager.Instance.InviteCode = null;
+        Press(KeyCode.Return);
+        Assert.True(StepUntil(() => DateManager.Instance.InviteCode != null));
+        HallManager hall = HallManager.Instance;
+
+        Assert.Equal(Enumerable.Range(0, 8), hall.WAWAType);
+        Assert.Equal(Enumerable.Range(0, 16), hall.WAWALEIXING);
+        Assert.Equal(new[] { 20, 30, 20, 30, 20, 40, 50, 30 }, hall.RoomDou);
+        Assert.Equal(16, hall.WaWaValue.Count);
+        Assert.Equal(8, hall.FielyDic.Count);
+    }
 }

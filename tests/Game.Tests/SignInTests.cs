@@ -121,4 +121,19 @@ public class SignInTests : JobTests
         Assert.False(again.signbutton.interactable);
         Assert.Equal(7, DateManager.bean);
     }
+
+    [Fact]
+    public void TheSignInPanelHearsRepliesAfterBeingHiddenAndShownAgain()
+    {
+        LogIn();
+        SignInManger sign = AddSignIn();
+        Assert.True(StepUntil(() => sign.issuccess == 1));
+        ToggleEvent.Instance.GeftToggle.isOn = true;
+        EngineHost.Step();
+        ToggleEvent.Instance.SignInToggle.isOn = true;
+        EngineHost.Step();
+
+        sign.SignInTwo();
+        Assert.True(StepUntil(() => sign.issuccess == 0));
+    }
 }
