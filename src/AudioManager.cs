@@ -117,6 +117,7 @@ public class AudioManager : MonoBehaviour {
         if (abs != null)
         {
             abs.mute = false;
+            abs.Stop();
             abs = null;
         }
     }

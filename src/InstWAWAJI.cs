@@ -73,6 +73,8 @@ public class InstWAWAJI : MonoBehaviour
 
             m6.SetActive(true);
 
+            Destroy(cxx2);
+            Destroy(cxx3);
             cxx2 = Instantiate(DateManager.Instance.TexiaoPackage[7]);
             cxx3 = Instantiate(DateManager.Instance.TexiaoPackage[7]);
             cxx3.transform.position = new Vector3(4.32f, 0f, -7.92f);

@@ -60,7 +60,7 @@ public class MainCreateCam : MonoBehaviour
             GameObject pl = Instantiate(Resources.Load<GameObject>(s));
             pl.transform.DOLocalMoveY(2, 2f).From().SetEase(Ease.OutBack);
             pl.transform.SetParent(transform, false);
-            b2 = true;
+            if (s.Contains("Win")) WinPisIn = true; else LosePisIn = true;
            
             if (s.Contains("Win"))
             {
@@ -77,9 +77,10 @@ public class MainCreateCam : MonoBehaviour
         if (b1)
         {
             GameObject pl = GameObject.Find(s);
-            pl.transform.DOLocalMoveY(1000, 1f).From().SetEase(Ease.OutBack);
+            pl.transform.DOLocalMoveY(1000, 1f).SetEase(Ease.OutBack);
             yield return new WaitForSeconds(1);
-            b2 = false;
+            Destroy(pl);
+            if (s.Contains("Win")) WinPisIn = false; else LosePisIn = false;
             GameObject bk = GameObject.Find("black");
             Destroy(bk);
         }

@@ -72,7 +72,7 @@ public class MoppetView : MonoBehaviour
         //父物体，生成按钮
         UIwawalist = GameObject.Find("UIwawaList");
         //图片
-        Texture texture = new Texture();
+        Texture texture = null;
 
         //获取预设1
         GameObject go = Resources.Load<GameObject>("Prefab/MoppetOneBtn");

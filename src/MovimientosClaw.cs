@@ -47,6 +47,8 @@ public class MovimientosClaw : MonoBehaviour
     public static int yaogan;
     public static bool isZhuaClick;
     GameObject hpob;
+    Coroutine abrirArriba;//本次到顶已开始的延时开爪
+    Coroutine coliderArriba;//本次到顶已开始的延时改碰撞
     // Use this for initialization
     void Start()
     {
@@ -61,6 +63,10 @@ public class MovimientosClaw : MonoBehaviour
     {
         m_Instance = this;
     }
+    void OnDisable()
+    {
+        abrirArriba = coliderArriba = null;//停用时协程已停，再启用时重新开始
+    }
 
     void FixedUpdate()
     {
@@ -69,23 +75,27 @@ public class MovimientosClaw : MonoBehaviour
         {
                if (DateManager.isfirstPlay ==2 && DateManager.GameNumber==1)
                {
-                StartCoroutine(Delayzhuazi(3));
+                abrirArriba = abrirArriba ?? StartCoroutine(Delayzhuazi(3));
                }
                else if (DateManager.GetRange == 1 && DateManager.GameNumber>1)
                {
-                StartCoroutine(Delayzhuazi(3));
+                abrirArriba = abrirArriba ?? StartCoroutine(Delayzhuazi(3));
                }
                else if (DateManager.TempRange!=0 && Player.PlayerScence!=1)
                {
                 if (LlegadoALaCesta[0] && Player.IsCanUp == true)
                 {
-                    StartCoroutine(DelayColider(DateManager.TempRange));
+                    coliderArriba = coliderArriba ?? StartCoroutine(DelayColider(DateManager.TempRange));
 
                 }
-                StartCoroutine(Delayzhuazi(3));
+                abrirArriba = abrirArriba ?? StartCoroutine(Delayzhuazi(3));
                }
               
             
+        }
+        else
+        {
+            abrirArriba = coliderArriba = null;
         }
         Motor.transform.position = new Vector3(transform.position.x, Motor.transform.position.y, transform.position.z);
         Tubos.transform.position = new Vector3(Tubos.transform.position.x, Tubos.transform.position.y, Motor.transform.position.z + correctorSeparacionTubos);

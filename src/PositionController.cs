@@ -14,12 +14,15 @@ public class PositionController : MonoBehaviour
     {
         GetAll();
     }
-    void Update()
+    private void OnEnable()
     {
         StartMave();
+        StopMove();
+    }
+    void Update()
+    {
         Move();
         ResetPos();
-        StopMove();
     }
     void GetAll()
     {

@@ -73,7 +73,7 @@ public class ScrollCircle : ScrollRect
     }
     public override void OnEndDrag(PointerEventData eventData)
     {
-        base.OnDrag(eventData);
+        base.OnEndDrag(eventData);
         SetContentAnchoredPosition(new Vector2(0, 0));
         contentPostion = new Vector2(0, 0);
         isOnDrag = false;
@@ -225,7 +225,7 @@ public class ScrollCircle : ScrollRect
     {
         float CountTime = 5;  //开始倒计时总时间
         CountTime -= Time.deltaTime;
-        return startGame();
+        return CountTime <= 0;
     }
        public IEnumerator WaitAppearEffect()
     {

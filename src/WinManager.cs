@@ -32,9 +32,9 @@ public class WinManager : MonoBehaviour
     }
     private void OnTriggerEnter(Collider collider)
     {
-        wawaindex = collider.gameObject.GetComponent<PrizeStates>().PrizeID;
         if (collider.CompareTag("wawa"))
         {
+            wawaindex = collider.gameObject.GetComponent<PrizeStates>().PrizeID;
             MessageManager.Instance.MSG_C2S_Award(wawaindex);
             AfterGetWaWa();
             AudioManager.Instance.GetAudioClip("yanhua", AudioManager.audioSouce);

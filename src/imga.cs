@@ -19,6 +19,10 @@ public class imga : MonoBehaviour {
         im4.SetActive(false);
 
         Result.SetActive(true);
+        if (number < 10)
+        {
+            s = "000" + number.ToString();
+        }
         if (number<100&&number>=10)
         {
             s = "00"+number.ToString();
@@ -26,6 +30,10 @@ public class imga : MonoBehaviour {
         if (number < 1000&&number>=100)
         {
             s = "0" + number.ToString();
+        }
+        if (number >= 1000)
+        {
+            s = number.ToString();
         }
         char[] c = s.ToCharArray();
         foreach (Transform tr in Result.transform)

@@ -48,6 +48,8 @@ public class ViewRot : MonoBehaviour
             if (maincamera.GetComponent<ClawRot>().isGodView == true)
             {
                 directionNum = 0;
+                maincamera.GetComponent<ClawRot>().isGodView = false;
+                DirectionImge.GetComponent<Image>().sprite = cameraDirectionImgedate[directionNum];
                 maincamera.transform.position = maincamera.GetComponent<ClawRot>().maincameraPosListVect3[directionNum];
                 maincamera.transform.eulerAngles = maincamera.GetComponent<ClawRot>().maincameraRotListVect3[directionNum];
                 //指示方向的图表根据镜头改变为相应的角度
@@ -93,6 +95,7 @@ public class ViewRot : MonoBehaviour
         }
         else
         {
+            SwitchDirection();//离开上帝视角：镜头、摇杆方向、图标和小地图都回到方向0
             maincamera.GetComponent<ClawRot>().isGodView = false;
             maincamera.transform.position = maincamera.GetComponent<ClawRot>().maincameraPosListVect3[0];
             maincamera.transform.eulerAngles = maincamera.GetComponent<ClawRot>().maincameraRotListVect3[0];

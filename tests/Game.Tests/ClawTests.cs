@@ -81,6 +81,47 @@ public class ClawTests : RoomSceneTest
     }
 
     [Fact]
+    public void AtTheTopTheClawOpensOnceAndNoLateOpenFollowsItDown()
+    {
+        LogInToTheHall();
+        MovimientosClaw claw = BuildClaw();
+        claw.transform.position = new Vector3(0, 6, 0);
+        Activate();
+        DateManager.GameNumber = 1;
+        EngineHost.Run(75, 1f / 30);
+        claw.transform.position = new Vector3(0, 5, 0);
+        EngineHost.Run(30, 1f / 30);
+        Assert.True(claw.animatorClaw.GetBool("Abrir"));
+
+        claw.CerrarClaw();
+        EngineHost.Run(75, 1f / 30);
+        Assert.True(claw.animatorClaw.GetBool("Cerrar"));
+    }
+
+    [Fact]
+    public void LeavingTheGodViewTurnsTheJoystickAndTheIconsBackToTheFront()
+    {
+        LogInToTheHall();
+        ViewRot view = ViewRot.Instance;
+        Image icon = Ui<Image>(view.gameObject, "Direction");
+        view.DirectionImge = icon.gameObject;
+        for (int i = 0; i < 4; i++)
+        {
+            view.cameraDirectionImgedate.Add(new Sprite());
+        }
+        Press(KeyCode.Menu);
+        EngineHost.Step();
+        Press(KeyCode.Menu);
+        Assert.Equal(2, ScrollCircle.camerafangxiang);
+
+        view.SwitchGodView();
+        view.SwitchGodView();
+        Assert.Equal((0, 0), (view.directionNum, ScrollCircle.camerafangxiang));
+        Assert.Same(view.cameraDirectionImgedate[0], icon.sprite);
+        Assert.Equal(GameInfo.ClawMinimaoRotate[0], ClawMinimap.Instance.FeidieMinimap.transform.localEulerAngles);
+    }
+
+    [Fact]
     public void TheKnobStaysInItsCircleAndTheArrowsFollowTheCamera()
     {
         LogInToTheHall();
@@ -93,6 +134,7 @@ public class ClawTests : RoomSceneTest
         Assert.Equal(new Vector2(90, 120), circle.content.anchoredPosition);
         circle.OnEndDrag(new PointerEventData(null));
         Assert.Equal(new Vector2(0, 0), circle.content.anchoredPosition);
+        Assert.False(circle.startGame());
 
         KeyCode[] arrows = { KeyCode.UpArrow, KeyCode.DownArrow, KeyCode.LeftArrow, KeyCode.RightArrow };
         int[,] codes = { { 1, 2, 3, 4 }, { 4, 3, 1, 2 }, { 2, 1, 4, 3 }, { 3, 4, 2, 1 } };

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using DG.Tweening;
 using HighlightingSystem;
@@ -69,6 +70,7 @@ public class EffectsTests : SceneTest
         Transform lose = cam.transform.Find("LoseP(Clone)");
         Assert.InRange(lose.localPosition.y, 1.5f, 2.01f);
         Assert.Equal(10f, cam.transform.Find("black(Clone)").localScale.x);
+        Assert.True(cam.LosePisIn);
         Seconds(0.4f);
         Assert.False(toggle.constant);
         Seconds(0.5f);
@@ -81,12 +83,54 @@ public class EffectsTests : SceneTest
 
         cam.StartCoroutine(cam.PanleBack(true, false, "LoseP(Clone)", 2f));
         Seconds(5.1f);
-        Assert.True(lose.localPosition.y > 500);
+        Assert.InRange(lose.localPosition.y, 300f, 500f);
         Seconds(1f);
-        Assert.Equal(0f, lose.localPosition.y, 3);
+        Assert.True(lose == null);
+        Assert.False(cam.LosePisIn);
         Assert.True(fade.GetComponent<Image>().color.a >= 1f);
         Assert.InRange(hint.GetComponent<Image>().color.a, 0.5f, 0.55f);
         Assert.DoesNotContain(EngineHost.Logs, l => l.StartsWith("[Error] System."));
+    }
+
+    [Fact]
+    public void TheWheelSlowsDownAndStopsWithAPictureInTheMiddle()
+    {
+        PositionController wheel = Make<PositionController>(w =>
+        {
+            for (int i = 0; i < 3; i++)
+            {
+                LoginScene.Child(w.gameObject, "p" + i).transform.localPosition = new Vector3(0, -100 * i, 0);
+            }
+        }).GetComponent<PositionController>();
+        Seconds(14);
+        Assert.Equal(0f, wheel.speed);
+        Assert.Contains(wheel.sprites, p => Math.Abs(p.localPosition.y) < 1);
+    }
+
+    [Fact]
+    public void TheWinPanelSpellsItsPriceInFourDigits()
+    {
+        Sprite[] digits = new Sprite[10];
+        for (int d = 0; d < 10; d++)
+        {
+            Resources.Add("image/" + d, digits[d] = new Sprite());
+        }
+        foreach ((int price, int[] shown) in new[] { (5, new[] { 0, 0, 0, 5 }), (1234, new[] { 1, 2, 3, 4 }) })
+        {
+            Image[] images = new Image[4];
+            Make<imga>(p =>
+            {
+                p.number = price;
+                p.im1 = p.im2 = p.im3 = p.im4 = new GameObject("im");
+                p.Result = LoginScene.Child(p.gameObject, "Result");
+                for (int i = 0; i < 4; i++)
+                {
+                    images[i] = LoginScene.Child(p.Result, "d" + i).AddComponent<Image>();
+                }
+            });
+            Seconds(2);
+            Assert.Equal(shown.Select(d => digits[d]), images.Select(i => i.overrideSprite));
+        }
     }
 
     [Fact]
