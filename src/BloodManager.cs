@@ -26,7 +26,7 @@ public class BloodManager : MonoBehaviour {
 
     // Use this for initialization
     void OnEnable () {
-        MessageManager.Instance.Action_MSG_S2C_Hp += new System.Action<S2C_Hp>(MSG_HP);
+        MessageManager.Instance.Action_MSG_S2C_Hp += MSG_HP;
 
     }
 
@@ -58,7 +58,7 @@ public class BloodManager : MonoBehaviour {
 
     void OnDisable()
     {
-        MessageManager.Instance.Action_MSG_S2C_Hp -= new System.Action<S2C_Hp>(MSG_HP);
+        MessageManager.Instance.Action_MSG_S2C_Hp -= MSG_HP;
     }
 
 

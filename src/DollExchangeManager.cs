@@ -19,7 +19,7 @@ public class DollExchangeManager : MonoBehaviour {
     }
 	// Use this for initialization
 	void Start () {
-        MessageManager.Instance.Action_MSG_S2C_Chargebobby += new System.Action<S2C_Chargebobby>(MSG_DollExcharge);
+        MessageManager.Instance.Action_MSG_S2C_Chargebobby += MSG_DollExcharge;
     }
 
     void MSG_DollExcharge(S2C_Chargebobby obj)
@@ -48,7 +48,7 @@ public class DollExchangeManager : MonoBehaviour {
 
     void OnDestroy()
     {
-        MessageManager.Instance.Action_MSG_S2C_Chargebobby -= new System.Action<S2C_Chargebobby>(MSG_DollExcharge);
+        MessageManager.Instance.Action_MSG_S2C_Chargebobby -= MSG_DollExcharge;
     }
 
     //显示警告框

@@ -5,7 +5,7 @@ public class ExitHallManager : MonoBehaviour {
 
     void OnEnable()
     {
-        MessageManager.Instance.Action_MSG_S2C_Exit += new System.Action<S2C_Exitroom>(S2C_Exit);
+        MessageManager.Instance.Action_MSG_S2C_Exit += S2C_Exit;
     }
 
 
@@ -32,7 +32,7 @@ public class ExitHallManager : MonoBehaviour {
 
     void OnDisable()
     {
-        MessageManager.Instance.Action_MSG_S2C_Exit -= new System.Action<S2C_Exitroom>(S2C_Exit);
+        MessageManager.Instance.Action_MSG_S2C_Exit -= S2C_Exit;
     }
 
 

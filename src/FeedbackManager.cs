@@ -10,7 +10,7 @@ public class FeedbackManager : MonoBehaviour
     #region 添加的监听事件
     void OnEnable()
     {
-        MessageManager.Instance.Action_MSG_S2C_Feedback += new System.Action<S2C_Feedback>(MSG_FeedBackAbvice);
+        MessageManager.Instance.Action_MSG_S2C_Feedback += MSG_FeedBackAbvice;
     }
     #endregion
     #region 接受相应的事件
@@ -43,7 +43,7 @@ public class FeedbackManager : MonoBehaviour
     #region 移除监听
     void OnDisable()
     {
-        MessageManager.Instance.Action_MSG_S2C_Feedback -= new System.Action<S2C_Feedback>(MSG_FeedBackAbvice);
+        MessageManager.Instance.Action_MSG_S2C_Feedback -= MSG_FeedBackAbvice;
     }
     #endregion
 

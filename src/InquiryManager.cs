@@ -36,7 +36,7 @@ public class InquiryManager : MonoBehaviour {
 
     void OnEnable()
     {
-        MessageManager.Instance.Action_MSG_S2C_SelectAward += new System.Action<S2C_SelectAward>(MSG_SelectAward);
+        MessageManager.Instance.Action_MSG_S2C_SelectAward += MSG_SelectAward;
     }
 
 
@@ -75,7 +75,7 @@ public class InquiryManager : MonoBehaviour {
 
     void OnDisable()
     {
-        MessageManager.Instance.Action_MSG_S2C_SelectAward -= new System.Action<S2C_SelectAward>(MSG_SelectAward);
+        MessageManager.Instance.Action_MSG_S2C_SelectAward -= MSG_SelectAward;
     }
 
 }

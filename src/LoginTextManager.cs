@@ -27,7 +27,7 @@ public class LoginTextManager : MonoBehaviour {
     }
 
     void OnEnable () {
-        MessageManager.Instance.Action_MSG_S2C_Login += new System.Action<S2C_Login>(M_Login);
+        MessageManager.Instance.Action_MSG_S2C_Login += M_Login;
     }
 
     // Use this for initialization
@@ -89,7 +89,7 @@ public class LoginTextManager : MonoBehaviour {
 
     void OnDisable()
     {
-        MessageManager.Instance.Action_MSG_S2C_Login -= new System.Action<S2C_Login>(M_Login);
+        MessageManager.Instance.Action_MSG_S2C_Login -= M_Login;
     }
 
 

@@ -178,7 +178,7 @@ public class MMOGameSocket : MonoBehaviour
             {
                 IsDisconnected = false;
                 _AsynConnect = m_Client.BeginConnect(new IPEndPoint(IPAddress.Parse(ip), port), ConnectCallback, m_Client);
-                m_CheckSendQuene = new Action(OnCheckSendQueueCallBack);
+                m_CheckSendQuene = OnCheckSendQueueCallBack;
                 m_LogOnAccountSocket = true;
                 DataPattern = 1;
                 bool success = _AsynConnect.AsyncWaitHandle.WaitOne(3000, false);
