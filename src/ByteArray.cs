@@ -115,8 +115,7 @@ public class ByteArray : MemoryStream
     {
         byte[] buffer = new byte[2];
         Read(buffer, 0, 2);
-        ushort value = BitConverter.ToUInt16(buffer, 0);
-        return value;
+        return BitConverter.ToUInt16(buffer, 0);
     }
     
     public void WriteLong(long value)

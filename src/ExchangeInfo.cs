@@ -39,7 +39,6 @@ public class ExchangeInfo : MonoBehaviour
     public void GetMoppetList()
     {
         GameObject ExchangeInfoItem = Resources.Load<GameObject>("Prefab/ExchangeInfoItem");
-        Sprite sprite = new Sprite();
         // Loops a fixed 16 times, so GameInfo.wawaName, GameInfo.ChargeMoney and EmailAwardImage
         // each need at least 16 entries.
         for (int i = 0; i < 16; i++)

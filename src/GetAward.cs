@@ -55,7 +55,7 @@ public class GetAward : MonoBehaviour {
 
     public void GetMoppetListFromSQL()
     {
-        Sprite m_Sprite=new Sprite();
+        Sprite m_Sprite;
         for (int i = 0; i < InquiryManager.Instance.MopptGet.Count; i++)
         {
             if (InquiryManager.Instance.MopptGet[i] != 0&&i<16)
@@ -110,8 +110,6 @@ public class GetAward : MonoBehaviour {
         for (int i = 0; i < RecordManager.Instance.CatchTime.Count; i++)
         {
             GameObject RecordFrefab = Resources.Load<GameObject>("Prefab/RecordList");
-
-            Sprite m_Sprite2 = new Sprite();
 
             if (RecordManager.Instance.CatchTime.Count != 0)
             {

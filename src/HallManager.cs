@@ -35,15 +35,13 @@ public class HallManager : MonoBehaviour {
         FielyDic.Clear();
         WAWALEIXING.Clear();
         int RoomNum = HallMess.roomnum;
-        List<number> roomidList = new List<number>();
-        roomidList = HallMess.roomid;
+        List<number> roomidList = HallMess.roomid;
         for (int i = 0; i < roomidList.Count; i++)
         {
             Rooms.Add(roomidList[i].id);
         }
 
-        List<type> wawaType = new List<type>();
-        wawaType = HallMess.Barbietype;
+        List<type> wawaType = HallMess.Barbietype;
         for (int i = 0; i < wawaType.Count - 8; i++)
         {
             WAWAType.Add(wawaType[i].rtype);
@@ -54,15 +52,13 @@ public class HallManager : MonoBehaviour {
             WAWALEIXING.Add(wawaType[i].rtype);
         }
 
-        List<bean> roomdouList = new List<bean>();
-        roomdouList = HallMess.roommoney;
+        List<bean> roomdouList = HallMess.roommoney;
         for (int i = 0; i < roomdouList.Count; i++)
         {
             RoomDou.Add(roomdouList[i].rbean);
         }
 
-        List<bean> wawaValue = new List<bean>();
-        wawaValue = HallMess.Barbievalue;
+        List<bean> wawaValue = HallMess.Barbievalue;
         for (int i = 0; i < wawaValue.Count; i++)
         {
             WaWaValue.Add(wawaValue[i].rbean);

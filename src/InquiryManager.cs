@@ -54,8 +54,7 @@ public class InquiryManager : MonoBehaviour {
         {
             MopptGet.Clear();
             
-            List<baby> list = new List<baby>();
-            list = InquiryIss.Awardnum;
+            List<baby> list = InquiryIss.Awardnum;
             for (int i = 0; i < list.Count; i++)
             {
                 MopptGet.Add(list[i].babynum);

@@ -438,7 +438,6 @@ public class MMOGameSocket : MonoBehaviour
                         break;
                     }
                     m_ReceiveMS.Position = 0;
-                    byte[] date = m_ReceiveMS.ToArray();
                     //前面在网络通讯中约定好：前2字节为长度标识
                     Int16 len = (Int16)(m_ReceiveMS.ReadShort());
                     //包体至少包含 cmd(2字节) 和 port(2字节)

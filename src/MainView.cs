@@ -40,7 +40,7 @@ public class MainView : MonoBehaviour
         }
 
         //主界面倒计时
-        GameObject gameObject = Instantiate(DateManager.Instance.UIwawa[8]);
+        Instantiate(DateManager.Instance.UIwawa[8]);
     }
 
     //返回娃娃机选择页面

@@ -226,11 +226,8 @@ public class MessageManager : MonoBehaviour
             // server which request this is.
             ProtoBuf.Serializer.Serialize(Data, c2s_RoomPlayerList);
 
-            Byte[] transData = new byte[]{                  
-                         };
-            // The bytes sent are the serialized result taken here. The array created just above is
-            // replaced before use.
-            transData = Data.ToArray();
+            // The bytes sent are the serialized result taken here.
+            Byte[] transData = Data.ToArray();
 
 
             RequestMsg msg = new RequestMsg();
@@ -253,11 +250,9 @@ public class MessageManager : MonoBehaviour
         // the stream.
         using (MemoryStream_LittleEndian Data = new MemoryStream_LittleEndian(buffer))
         {
-            protobuf.S2C_RoomPlayerList roomlist = new protobuf.S2C_RoomPlayerList();
-            // Deserialize builds a fresh object, replacing the one created on the line above. An
-            // empty buffer yields a message with every field at its default, and a malformed one
-            // throws before any subscriber is called.
-            roomlist = Serializer.Deserialize<protobuf.S2C_RoomPlayerList>(Data);
+            // Deserialize builds a fresh object. An empty buffer yields a message with every field
+            // at its default, and a malformed one throws before any subscriber is called.
+            protobuf.S2C_RoomPlayerList roomlist = Serializer.Deserialize<protobuf.S2C_RoomPlayerList>(Data);
             // The subscriber runs synchronously inside the using block, so an exception it throws
             // propagates back into the dispatcher, and the log line after it is skipped.
             if (Action_MSG_S2C_RoomPlayerList != null)
@@ -286,10 +281,7 @@ public class MessageManager : MonoBehaviour
             c2s_Invitecode.code = code;
             ProtoBuf.Serializer.Serialize(Data, c2s_Invitecode);
 
-            Byte[] transData = new byte[]{    
-                           
-                         };
-            transData = Data.ToArray();
+            Byte[] transData = Data.ToArray();
 
 
             RequestMsg msg = new RequestMsg();
@@ -306,8 +298,7 @@ public class MessageManager : MonoBehaviour
     {
         using (MemoryStream_LittleEndian Data = new MemoryStream_LittleEndian(buffer))
         {
-            protobuf.S2C_Invitecode S2C_Invitecode = new protobuf.S2C_Invitecode();
-            S2C_Invitecode = Serializer.Deserialize<protobuf.S2C_Invitecode>(Data);
+            protobuf.S2C_Invitecode S2C_Invitecode = Serializer.Deserialize<protobuf.S2C_Invitecode>(Data);
             if (Action_MSG_S2C_Invitecode != null)
             {
                 Action_MSG_S2C_Invitecode(S2C_Invitecode);
@@ -330,8 +321,7 @@ public class MessageManager : MonoBehaviour
         {
             // Uses the same decode-and-forward steps as the other handlers but forwards only to
             // Action_MSG_S2C_LoginActivity, which shares this method's name apart from its prefix.
-            protobuf.S2C_LoginActivity LoginActivity = new protobuf.S2C_LoginActivity();
-            LoginActivity = Serializer.Deserialize<protobuf.S2C_LoginActivity>(Data);
+            protobuf.S2C_LoginActivity LoginActivity = Serializer.Deserialize<protobuf.S2C_LoginActivity>(Data);
             if (Action_MSG_S2C_LoginActivity != null)
             {
                 Action_MSG_S2C_LoginActivity(LoginActivity);
@@ -350,9 +340,7 @@ public class MessageManager : MonoBehaviour
             protobuf.C2S_LoginActivity C2SRecharge = new protobuf.C2S_LoginActivity();
             ProtoBuf.Serializer.Serialize(Data, C2SRecharge);
 
-            Byte[] transData = new byte[]{                  
-                         };
-            transData = Data.ToArray();
+            Byte[] transData = Data.ToArray();
 
 
             RequestMsg msg = new RequestMsg();
@@ -372,8 +360,7 @@ public class MessageManager : MonoBehaviour
     {
         using (MemoryStream_LittleEndian Data = new MemoryStream_LittleEndian(buffer))
         {
-            protobuf.S2C_FriendRank FriendRank = new protobuf.S2C_FriendRank();
-            FriendRank = Serializer.Deserialize<protobuf.S2C_FriendRank>(Data);
+            protobuf.S2C_FriendRank FriendRank = Serializer.Deserialize<protobuf.S2C_FriendRank>(Data);
             if (Action_MSG_S2C_FriendRank != null)
             {
                 Action_MSG_S2C_FriendRank(FriendRank);
@@ -393,9 +380,7 @@ public class MessageManager : MonoBehaviour
             protobuf.C2S_FriendRank C2SRecharge = new protobuf.C2S_FriendRank();
             ProtoBuf.Serializer.Serialize(Data, C2SRecharge);
 
-            Byte[] transData = new byte[]{                  
-                         };
-            transData = Data.ToArray();
+            Byte[] transData = Data.ToArray();
 
 
             RequestMsg msg = new RequestMsg();
@@ -409,8 +394,7 @@ public class MessageManager : MonoBehaviour
     {
         using (MemoryStream_LittleEndian Data = new MemoryStream_LittleEndian(buffer))
         {
-            protobuf.S2C_DeleteAddress DeleteAddress = new protobuf.S2C_DeleteAddress();
-            DeleteAddress = Serializer.Deserialize<protobuf.S2C_DeleteAddress>(Data);
+            protobuf.S2C_DeleteAddress DeleteAddress = Serializer.Deserialize<protobuf.S2C_DeleteAddress>(Data);
             if (Action_MSG_S2C_DeleteAddress != null)
             {
                 Action_MSG_S2C_DeleteAddress(DeleteAddress);
@@ -434,9 +418,7 @@ public class MessageManager : MonoBehaviour
             C2SRecharge.addressid = AdressID;
             ProtoBuf.Serializer.Serialize(Data, C2SRecharge);
 
-            Byte[] transData = new byte[]{                  
-                         };
-            transData = Data.ToArray();
+            Byte[] transData = Data.ToArray();
 
 
             RequestMsg msg = new RequestMsg();
@@ -461,9 +443,7 @@ public class MessageManager : MonoBehaviour
             C2SRecharge.money = ZSNum;
             ProtoBuf.Serializer.Serialize(Data, C2SRecharge);
 
-            Byte[] transData = new byte[]{               
-                         };
-            transData = Data.ToArray();
+            Byte[] transData = Data.ToArray();
 
 
             RequestMsg msg = new RequestMsg();
@@ -479,8 +459,7 @@ public class MessageManager : MonoBehaviour
     {
         using (MemoryStream_LittleEndian Data = new MemoryStream_LittleEndian(buffer))
         {
-            protobuf.S2C_Recharge S2CRecharge = new protobuf.S2C_Recharge();
-            S2CRecharge = Serializer.Deserialize<protobuf.S2C_Recharge>(Data);
+            protobuf.S2C_Recharge S2CRecharge = Serializer.Deserialize<protobuf.S2C_Recharge>(Data);
             if (Action_MSG_S2C_Recharge != null)
             {
                 Action_MSG_S2C_Recharge(S2CRecharge);
@@ -506,9 +485,7 @@ public class MessageManager : MonoBehaviour
             C2SAchieve.type = type;
             ProtoBuf.Serializer.Serialize(Data, C2SAchieve);
 
-            Byte[] transData = new byte[]{               
-                         };
-            transData = Data.ToArray();
+            Byte[] transData = Data.ToArray();
 
 
             RequestMsg msg = new RequestMsg();
@@ -524,8 +501,7 @@ public class MessageManager : MonoBehaviour
     {
         using (MemoryStream_LittleEndian Data = new MemoryStream_LittleEndian(buffer))
         {
-            protobuf.S2C_GetAchieve S2CAchieve = new protobuf.S2C_GetAchieve();
-            S2CAchieve = Serializer.Deserialize<protobuf.S2C_GetAchieve>(Data);
+            protobuf.S2C_GetAchieve S2CAchieve = Serializer.Deserialize<protobuf.S2C_GetAchieve>(Data);
             if (Action_MSG_S2C_GetAchieve != null)
             {
                 Action_MSG_S2C_GetAchieve(S2CAchieve);
@@ -550,9 +526,7 @@ public class MessageManager : MonoBehaviour
             protobuf.C2S_Achievement C2JAchievement = new protobuf.C2S_Achievement();
             ProtoBuf.Serializer.Serialize(Data, C2JAchievement);
 
-            Byte[] transData = new byte[]{                   
-                         };
-            transData = Data.ToArray();
+            Byte[] transData = Data.ToArray();
 
 
             RequestMsg msg = new RequestMsg();
@@ -568,8 +542,7 @@ public class MessageManager : MonoBehaviour
     {
         using (MemoryStream_LittleEndian Data = new MemoryStream_LittleEndian(buffer))
         {
-            protobuf.S2C_Achievement SAchievement = new protobuf.S2C_Achievement();
-            SAchievement = Serializer.Deserialize<protobuf.S2C_Achievement>(Data);
+            protobuf.S2C_Achievement SAchievement = Serializer.Deserialize<protobuf.S2C_Achievement>(Data);
             if (Action_MSG_S2C_Achievement != null)
             {
                 Action_MSG_S2C_Achievement(SAchievement);
@@ -593,9 +566,7 @@ public class MessageManager : MonoBehaviour
             chargebobby.type = type;
             ProtoBuf.Serializer.Serialize(Data, chargebobby);
 
-            Byte[] transData = new byte[]{                   
-                         };
-            transData = Data.ToArray();
+            Byte[] transData = Data.ToArray();
 
 
             RequestMsg msg = new RequestMsg();
@@ -611,8 +582,7 @@ public class MessageManager : MonoBehaviour
     {
         using (MemoryStream_LittleEndian Data = new MemoryStream_LittleEndian(buffer))
         {
-            protobuf.S2C_Chargebobby Schargebobby = new protobuf.S2C_Chargebobby();
-            Schargebobby = Serializer.Deserialize<protobuf.S2C_Chargebobby>(Data);
+            protobuf.S2C_Chargebobby Schargebobby = Serializer.Deserialize<protobuf.S2C_Chargebobby>(Data);
             if (Action_MSG_S2C_Chargebobby != null)
             {
                 Action_MSG_S2C_Chargebobby(Schargebobby);
@@ -638,9 +608,7 @@ public class MessageManager : MonoBehaviour
             Catchrecordsave.issuccess = issuccess;
             ProtoBuf.Serializer.Serialize(Data, Catchrecordsave);
 
-            Byte[] transData = new byte[]{             
-                         };
-            transData = Data.ToArray();
+            Byte[] transData = Data.ToArray();
 
 
             RequestMsg msg = new RequestMsg();
@@ -656,8 +624,7 @@ public class MessageManager : MonoBehaviour
     {
         using (MemoryStream_LittleEndian Data = new MemoryStream_LittleEndian(buffer))
         {
-            protobuf.S2C_Catchrecordsave Scatchrecordsave = new protobuf.S2C_Catchrecordsave();
-            Scatchrecordsave = Serializer.Deserialize<protobuf.S2C_Catchrecordsave>(Data);
+            protobuf.S2C_Catchrecordsave Scatchrecordsave = Serializer.Deserialize<protobuf.S2C_Catchrecordsave>(Data);
             if (Action_MSG_S2C_Catchrecordsave != null)
             {
                 Action_MSG_S2C_Catchrecordsave(Scatchrecordsave);
@@ -680,9 +647,7 @@ public class MessageManager : MonoBehaviour
             protobuf.C2S_Catchrecordquery Scatchrecordquery = new protobuf.C2S_Catchrecordquery();
             ProtoBuf.Serializer.Serialize(Data, Scatchrecordquery);
 
-            Byte[] transData = new byte[]{               
-                         };
-            transData = Data.ToArray();
+            Byte[] transData = Data.ToArray();
 
 
             RequestMsg msg = new RequestMsg();
@@ -700,8 +665,7 @@ public class MessageManager : MonoBehaviour
     {
         using (MemoryStream_LittleEndian Data = new MemoryStream_LittleEndian(buffer))
         {
-            protobuf.S2C_Catchrecordquery Scatchrecordquery = new protobuf.S2C_Catchrecordquery();
-            Scatchrecordquery = Serializer.Deserialize<protobuf.S2C_Catchrecordquery>(Data);
+            protobuf.S2C_Catchrecordquery Scatchrecordquery = Serializer.Deserialize<protobuf.S2C_Catchrecordquery>(Data);
             if (Action_MSG_S2C_Catchrecordquery != null)
             {
                 Action_MSG_S2C_Catchrecordquery(Scatchrecordquery);
@@ -722,8 +686,7 @@ public class MessageManager : MonoBehaviour
     {
         using (MemoryStream_LittleEndian Data = new MemoryStream_LittleEndian(buffer))
         {
-            protobuf.S2C_Feedback s2c_Feedback = new protobuf.S2C_Feedback();
-            s2c_Feedback = Serializer.Deserialize<protobuf.S2C_Feedback>(Data);
+            protobuf.S2C_Feedback s2c_Feedback = Serializer.Deserialize<protobuf.S2C_Feedback>(Data);
             if (Action_MSG_S2C_Feedback != null)
             {
                 Action_MSG_S2C_Feedback(s2c_Feedback);
@@ -750,9 +713,7 @@ public class MessageManager : MonoBehaviour
             C2S_Feedback.telnumber = TelephoneNumber;
             ProtoBuf.Serializer.Serialize(Data, C2S_Feedback);
 
-            Byte[] transData = new byte[]{                 
-                         };
-            transData = Data.ToArray();
+            Byte[] transData = Data.ToArray();
             RequestMsg msg = new RequestMsg();
             msg.Data = transData;
             MMOGameSocket.Instance.SendMessage((int)ProtoBuf.MsgIDS.MSG_C2S_Feedback, msg);
@@ -771,9 +732,7 @@ public class MessageManager : MonoBehaviour
             protobuf.C2S_Hp c2s_Hp = new protobuf.C2S_Hp();
             ProtoBuf.Serializer.Serialize(Data, c2s_Hp);
 
-            Byte[] transData = new byte[]{                 
-                         };
-            transData = Data.ToArray();
+            Byte[] transData = Data.ToArray();
             RequestMsg msg = new RequestMsg();
             msg.Data = transData;
             // Sent under the C2S_Hp id. The remaining-life reply is decoded by MSG_S2C_HpCallBack
@@ -789,8 +748,7 @@ public class MessageManager : MonoBehaviour
     {
         using (MemoryStream_LittleEndian Data = new MemoryStream_LittleEndian(buffer))
         {
-            protobuf.S2C_Hp S2C_Hp = new protobuf.S2C_Hp();
-            S2C_Hp = Serializer.Deserialize<protobuf.S2C_Hp>(Data);
+            protobuf.S2C_Hp S2C_Hp = Serializer.Deserialize<protobuf.S2C_Hp>(Data);
             if (Action_MSG_S2C_Hp != null)
             {
                 Action_MSG_S2C_Hp(S2C_Hp);
@@ -815,9 +773,7 @@ public class MessageManager : MonoBehaviour
             C2S_Exchange.money = Exchangemoney;
             ProtoBuf.Serializer.Serialize(Data, C2S_Exchange);
 
-            Byte[] transData = new byte[]{                 
-                         };
-            transData = Data.ToArray();
+            Byte[] transData = Data.ToArray();
             RequestMsg msg = new RequestMsg();
             msg.Data = transData;
             MMOGameSocket.Instance.SendMessage((int)ProtoBuf.MsgIDS.MSG_C2S_Exchange, msg);
@@ -833,8 +789,7 @@ public class MessageManager : MonoBehaviour
     {
         using (MemoryStream_LittleEndian Data = new MemoryStream_LittleEndian(buffer))
         {
-            protobuf.S2C_Exchange S2C_Exchange = new protobuf.S2C_Exchange();
-            S2C_Exchange = Serializer.Deserialize<protobuf.S2C_Exchange>(Data);
+            protobuf.S2C_Exchange S2C_Exchange = Serializer.Deserialize<protobuf.S2C_Exchange>(Data);
             if (Action_MSG_S2C_Exchange != null)
             {
                 Action_MSG_S2C_Exchange(S2C_Exchange);
@@ -854,8 +809,7 @@ public class MessageManager : MonoBehaviour
     {
         using (MemoryStream_LittleEndian Data = new MemoryStream_LittleEndian(buffer))
         {
-            protobuf.S2C_UserSignIn S2C_UserSignIn = new protobuf.S2C_UserSignIn();
-            S2C_UserSignIn = Serializer.Deserialize<protobuf.S2C_UserSignIn>(Data);
+            protobuf.S2C_UserSignIn S2C_UserSignIn = Serializer.Deserialize<protobuf.S2C_UserSignIn>(Data);
             if (Action_MSG_S2C_sign != null)
             {
                 Action_MSG_S2C_sign(S2C_UserSignIn);
@@ -875,9 +829,7 @@ public class MessageManager : MonoBehaviour
             protobuf.C2S_QuerySignInday C2S_QuerySignInday = new protobuf.C2S_QuerySignInday();
             ProtoBuf.Serializer.Serialize(Data, C2S_QuerySignInday);
 
-            Byte[] transData = new byte[]{                 
-                         };
-            transData = Data.ToArray();
+            Byte[] transData = Data.ToArray();
             RequestMsg msg = new RequestMsg();
             msg.Data = transData;
             MMOGameSocket.Instance.SendMessage((int)ProtoBuf.MsgIDS.MSG_C2S_QuerySignInday, msg);
@@ -894,9 +846,7 @@ public class MessageManager : MonoBehaviour
             protobuf.C2S_UserSignIn C2S_UserSignIn = new protobuf.C2S_UserSignIn();
             ProtoBuf.Serializer.Serialize(Data, C2S_UserSignIn);
 
-            Byte[] transData = new byte[]{                 
-                         };
-            transData = Data.ToArray();
+            Byte[] transData = Data.ToArray();
             RequestMsg msg = new RequestMsg();
             msg.Data = transData;
             MMOGameSocket.Instance.SendMessage((int)ProtoBuf.MsgIDS.MSG_C2S_UserSignIn, msg);
@@ -916,8 +866,7 @@ public class MessageManager : MonoBehaviour
         {
             // A null subscriber here is logged with Debug.Log, not LogError, so a missing balance
             // listener does not show up as an error.
-            protobuf.S2C_Cinfo S2C_Cinfo = new protobuf.S2C_Cinfo();
-            S2C_Cinfo = Serializer.Deserialize<protobuf.S2C_Cinfo>(Data);
+            protobuf.S2C_Cinfo S2C_Cinfo = Serializer.Deserialize<protobuf.S2C_Cinfo>(Data);
             if (Action_MSG_S2C_Cinfo != null)
             {
                 Action_MSG_S2C_Cinfo(S2C_Cinfo);
@@ -937,9 +886,7 @@ public class MessageManager : MonoBehaviour
             protobuf.C2S_Cinfo C2S_Cinfo = new protobuf.C2S_Cinfo();
             ProtoBuf.Serializer.Serialize(Data, C2S_Cinfo);
 
-            Byte[] transData = new byte[]{                 
-                         };
-            transData = Data.ToArray();
+            Byte[] transData = Data.ToArray();
             RequestMsg msg = new RequestMsg();
             msg.Data = transData;
             // The refreshed balance returns through MSG_S2C_CinfoCallBack into
@@ -966,10 +913,7 @@ public class MessageManager : MonoBehaviour
             login.password = password;
             ProtoBuf.Serializer.Serialize(Data, login);
 
-            Byte[] transData = new byte[]{    
-                           
-                         };
-            transData = Data.ToArray();
+            Byte[] transData = Data.ToArray();
 
 
             RequestMsg msg = new RequestMsg();
@@ -997,10 +941,7 @@ public class MessageManager : MonoBehaviour
             login.channel = channel;
             ProtoBuf.Serializer.Serialize(Data, login);
 
-            Byte[] transData = new byte[]{   
-
-                         };
-            transData = Data.ToArray();
+            Byte[] transData = Data.ToArray();
 
 
             RequestMsg msg = new RequestMsg();
@@ -1019,8 +960,7 @@ public class MessageManager : MonoBehaviour
         {
             // Forwards the decoded login result to Action_MSG_S2C_Login. A missing subscriber is
             // logged as a binding error.
-            protobuf.S2C_Login login = new protobuf.S2C_Login();
-            login = Serializer.Deserialize<protobuf.S2C_Login>(Data);
+            protobuf.S2C_Login login = Serializer.Deserialize<protobuf.S2C_Login>(Data);
             if (Action_MSG_S2C_Login != null)
             {
                 Action_MSG_S2C_Login(login);
@@ -1044,8 +984,7 @@ public class MessageManager : MonoBehaviour
         {
             // Forwards the hall data to Action_MSG_S2C_Hall, logging through the fully qualified
             // UnityEngine.Debug.
-            protobuf.S2C_Hall hall = new protobuf.S2C_Hall();
-            hall = Serializer.Deserialize<protobuf.S2C_Hall>(Data);
+            protobuf.S2C_Hall hall = Serializer.Deserialize<protobuf.S2C_Hall>(Data);
             if (Action_MSG_S2C_Hall != null)
             {
                 Action_MSG_S2C_Hall(hall);
@@ -1072,9 +1011,7 @@ public class MessageManager : MonoBehaviour
             joinroom.roomid = roomid;
             ProtoBuf.Serializer.Serialize(Data, joinroom);
 
-            Byte[] transData = new byte[]{                  
-                         };
-            transData = Data.ToArray();
+            Byte[] transData = Data.ToArray();
 
 
             RequestMsg msg = new RequestMsg();
@@ -1093,8 +1030,7 @@ public class MessageManager : MonoBehaviour
         using (MemoryStream_LittleEndian Data = new MemoryStream_LittleEndian(buffer))
         {
             // Decodes the Joinroom reply and forwards it to Action_MSG_S2C_Join.
-            protobuf.S2C_Joinroom joinroom = new protobuf.S2C_Joinroom();
-            joinroom = Serializer.Deserialize<protobuf.S2C_Joinroom>(Data);
+            protobuf.S2C_Joinroom joinroom = Serializer.Deserialize<protobuf.S2C_Joinroom>(Data);
             if (Action_MSG_S2C_Join != null)
             {
                 Action_MSG_S2C_Join(joinroom);
@@ -1121,9 +1057,7 @@ public class MessageManager : MonoBehaviour
             exitroom.roomid = roomid;
             ProtoBuf.Serializer.Serialize(Data, exitroom);
 
-            Byte[] transData = new byte[]{                  
-                         };
-            transData = Data.ToArray();
+            Byte[] transData = Data.ToArray();
 
 
             RequestMsg msg = new RequestMsg();
@@ -1142,8 +1076,7 @@ public class MessageManager : MonoBehaviour
         using (MemoryStream_LittleEndian Data = new MemoryStream_LittleEndian(buffer))
         {
             // Forwards the exit confirmation. A missing subscriber is logged as a binding error.
-            protobuf.S2C_Exitroom exitroom = new protobuf.S2C_Exitroom();
-            exitroom = Serializer.Deserialize<protobuf.S2C_Exitroom>(Data);
+            protobuf.S2C_Exitroom exitroom = Serializer.Deserialize<protobuf.S2C_Exitroom>(Data);
             if (Action_MSG_S2C_Exit != null)
             {
                 Action_MSG_S2C_Exit(exitroom);
@@ -1170,9 +1103,7 @@ public class MessageManager : MonoBehaviour
             award.type = Type;
             ProtoBuf.Serializer.Serialize(Data, award);
 
-            Byte[] transData = new byte[]{                  
-                         };
-            transData = Data.ToArray();
+            Byte[] transData = Data.ToArray();
 
 
             RequestMsg msg = new RequestMsg();
@@ -1190,8 +1121,7 @@ public class MessageManager : MonoBehaviour
         using (MemoryStream_LittleEndian Data = new MemoryStream_LittleEndian(buffer))
         {
             // Decodes the award result and forwards it, logging each call.
-            protobuf.S2C_Award award = new protobuf.S2C_Award();
-            award = Serializer.Deserialize<protobuf.S2C_Award>(Data);
+            protobuf.S2C_Award award = Serializer.Deserialize<protobuf.S2C_Award>(Data);
             if (Action_MSG_S2C_Award != null)
             {
                 Action_MSG_S2C_Award(award);
@@ -1216,9 +1146,7 @@ public class MessageManager : MonoBehaviour
             protobuf.C2S_SelectAward selectaward = new protobuf.C2S_SelectAward();
             ProtoBuf.Serializer.Serialize(Data, selectaward);
 
-            Byte[] transData = new byte[]{                 
-                         };
-            transData = Data.ToArray();
+            Byte[] transData = Data.ToArray();
             RequestMsg msg = new RequestMsg();
             msg.Data = transData;
             MMOGameSocket.Instance.SendMessage((int)ProtoBuf.MsgIDS.MSG_C2S_SelectAward, msg);
@@ -1235,8 +1163,7 @@ public class MessageManager : MonoBehaviour
         using (MemoryStream_LittleEndian Data = new MemoryStream_LittleEndian(buffer))
         {
             // Decodes the alternative-reward reply and forwards it to Action_MSG_S2C_SelectAward.
-            protobuf.S2C_SelectAward selectaward = new protobuf.S2C_SelectAward();
-            selectaward = Serializer.Deserialize<protobuf.S2C_SelectAward>(Data);
+            protobuf.S2C_SelectAward selectaward = Serializer.Deserialize<protobuf.S2C_SelectAward>(Data);
             if (Action_MSG_S2C_SelectAward != null)
             {
                 Action_MSG_S2C_SelectAward(selectaward);
@@ -1262,9 +1189,7 @@ public class MessageManager : MonoBehaviour
             C2S_Backsta.number = WaWaNumber;
             ProtoBuf.Serializer.Serialize(Data, C2S_Backsta);
 
-            Byte[] transData = new byte[]{               
-                         };
-            transData = Data.ToArray();
+            Byte[] transData = Data.ToArray();
             RequestMsg msg = new RequestMsg();
             msg.Data = transData;
             MMOGameSocket.Instance.SendMessage((int)ProtoBuf.MsgIDS.MSG_C2S_Backstage, msg);
@@ -1276,8 +1201,7 @@ public class MessageManager : MonoBehaviour
         using (MemoryStream_LittleEndian Data = new MemoryStream_LittleEndian(buffer))
         {
             // Decodes the delivery reply and forwards it to Action_MSG_S2C_Backstage.
-            protobuf.S2C_Backstage s2c_Backstage = new protobuf.S2C_Backstage();
-            s2c_Backstage = Serializer.Deserialize<protobuf.S2C_Backstage>(Data);
+            protobuf.S2C_Backstage s2c_Backstage = Serializer.Deserialize<protobuf.S2C_Backstage>(Data);
 
             if (Action_MSG_S2C_Backstage != null)
             {
@@ -1299,9 +1223,7 @@ public class MessageManager : MonoBehaviour
             protobuf.C2S_QueryAddress Query = new protobuf.C2S_QueryAddress();
             ProtoBuf.Serializer.Serialize(Data, Query);
 
-            Byte[] transData = new byte[]{               
-                         };
-            transData = Data.ToArray();
+            Byte[] transData = Data.ToArray();
             RequestMsg msg = new RequestMsg();
             msg.Data = transData;
             MMOGameSocket.Instance.SendMessage((int)ProtoBuf.MsgIDS.MSG_C2S_QueryAddress, msg);
@@ -1313,8 +1235,7 @@ public class MessageManager : MonoBehaviour
         {
             // Decodes the address list and forwards it. If no screen has subscribed, the list is
             // discarded after logging.
-            protobuf.S2C_QueryAddress s2c_Query = new protobuf.S2C_QueryAddress();
-            s2c_Query = Serializer.Deserialize<protobuf.S2C_QueryAddress>(Data);
+            protobuf.S2C_QueryAddress s2c_Query = Serializer.Deserialize<protobuf.S2C_QueryAddress>(Data);
 
             if (Action_MSG_S2C_QueryAddress != null)
             {
@@ -1336,9 +1257,7 @@ public class MessageManager : MonoBehaviour
             protobuf.C2S_Startgame startgame = new protobuf.C2S_Startgame();
             ProtoBuf.Serializer.Serialize(Data, startgame);
 
-            Byte[] transData = new byte[]{                  
-                         };
-            transData = Data.ToArray();
+            Byte[] transData = Data.ToArray();
             RequestMsg msg = new RequestMsg();
             msg.Data = transData;
             MMOGameSocket.Instance.SendMessage((int)ProtoBuf.MsgIDS.MSG_C2S_Startgame, msg);
@@ -1356,8 +1275,7 @@ public class MessageManager : MonoBehaviour
         {
             // Forwards the start-game reply to Action_MSG_S2C_Startgame, logging a binding error
             // when no screen listens.
-            protobuf.S2C_Startgame startgame = new protobuf.S2C_Startgame();
-            startgame = Serializer.Deserialize<protobuf.S2C_Startgame>(Data);
+            protobuf.S2C_Startgame startgame = Serializer.Deserialize<protobuf.S2C_Startgame>(Data);
             if (Action_MSG_S2C_Startgame != null)
             {
                 Action_MSG_S2C_Startgame(startgame);

@@ -29,8 +29,7 @@ public class OrderManager : MonoBehaviour
     {
         int issuccess = OrderMessage.BackstageResult.issuccess;
         string ErrorMessage = OrderMessage.BackstageResult.errormessage;
-        List<protobuf.AddressInfo> result = new List<protobuf.AddressInfo>();
-        result = OrderMessage.AddressInfoResult;
+        List<protobuf.AddressInfo> result = OrderMessage.AddressInfoResult;
         DefeatCount.Clear();
         NameCount.Clear();
         PhoneCount.Clear();

@@ -59,8 +59,7 @@ public class Ordermanagement : MonoBehaviour {
         {
             AdressId.Add(dingdanguanli.AddressInfoResult[i].addressid);
         }
-        List<protobuf.AddressInfo> Adress= new List<protobuf.AddressInfo>();
-        Adress = dingdanguanli.AddressInfoResult;
+        List<protobuf.AddressInfo> Adress = dingdanguanli.AddressInfoResult;
         SqlRequest = Adress.Count;
         if (issuccess == 1)
         {

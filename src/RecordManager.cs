@@ -59,20 +59,15 @@ public class RecordManager : MonoBehaviour
         string QueryErrorInfo = Record.RecordqueryResult.errormessage;
         if (QueryIsSuccess == 1)
         {
-            List<sceneids> multisceneid = new List<sceneids>();
-            multisceneid = Record.sceneid;
+            List<sceneids> multisceneid = Record.sceneid;
 
-            List<bobbytypes> bobbytype = new List<bobbytypes>();
-            bobbytype = Record.bobbytype;
+            List<bobbytypes> bobbytype = Record.bobbytype;
 
-            List<moneys> moneys = new List<moneys>();
-            moneys = Record.money;
+            List<moneys> moneys = Record.money;
 
-            List<catchtimes> catchtime = new List<catchtimes>();
-            catchtime = Record.catchtime;
+            List<catchtimes> catchtime = Record.catchtime;
 
-            List<issuccesss> WINorLosess = new List<issuccesss>();
-            WINorLosess = Record.issuccess;
+            List<issuccesss> WINorLosess = Record.issuccess;
             for (int i = 0; i < multisceneid.Count; i++)
             {
                 ScenceType.Add(multisceneid[i].sid);

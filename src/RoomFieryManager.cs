@@ -24,10 +24,8 @@ public class RoomFieryManager : MonoBehaviour
         string RoomFielyError = RoomFielyObj.RoomResult.errormessage;
         if (RoomFielyIsSuccess == 1)
         {     
-            List<number> RoomFilyeIDList = new List<number>();
-            RoomFilyeIDList = RoomFielyObj.roomid;
-            List<roomplayer> RoomFielyeNumberList = new List<roomplayer>();
-            RoomFielyeNumberList = RoomFielyObj.roomplayernum;
+            List<number> RoomFilyeIDList = RoomFielyObj.roomid;
+            List<roomplayer> RoomFielyeNumberList = RoomFielyObj.roomplayernum;
             for (int i = 0; i < RoomFilyeIDList.Count; i++)
             {
                 HallManager.Instance.FielyDic.TryGetValue(RoomFilyeIDList[i].id, out FielyWaWaType);

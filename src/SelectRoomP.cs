@@ -31,8 +31,6 @@ public class SelectRoomP : MonoBehaviour
     /// </summary>
     public void SelectRoomClick()
     {
-        Sprite sprite = new Sprite();
-
         AudioManager.Instance.GetAudioClip("Enter", AudioManager.audioSouce);
 
         GameObject ghh1 = GameObject.Find("MoppetPanel(Clone)");

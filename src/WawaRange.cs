@@ -27,9 +27,7 @@ public class WawaRange : MonoBehaviour
 
     public int FirstCatchWawaRange(int waID)
     {
-        int range = 0;
-        range = GameInfo.wawaRangeInitlist[waID] + dijinrange;
-        return range;
+        return GameInfo.wawaRangeInitlist[waID] + dijinrange;
     }
 
 

@@ -42,11 +42,7 @@ public class imga : MonoBehaviour {
         }
         for (int i = 0; i < Images.Count; i++)
         {
-           object ob = new object() ;
-
-            ob = Resources.Load("image/" + c[i], typeof(Sprite));
-
-         Sprite a = ob as Sprite;
+         Sprite a = Resources.Load("image/" + c[i], typeof(Sprite)) as Sprite;
 
           Images[i].overrideSprite = a;
         }
