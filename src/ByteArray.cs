@@ -171,7 +171,7 @@ public class ByteArray : MemoryStream
     {
         byte[] buffer = new byte[4];
         Read(buffer, 0, 4);
-        return (float)BitConverter.ToSingle(buffer, 0);
+        return BitConverter.ToSingle(buffer, 0);
     }
 
     public void WriteBoolean(bool value)

@@ -62,7 +62,7 @@ public class GetAward : MonoBehaviour {
             {
              
 
-                GameObject m_Prefab = GameObject.Instantiate(Resources.Load<GameObject>("Prefab/MoppetList")) as GameObject;
+                GameObject m_Prefab = GameObject.Instantiate(Resources.Load<GameObject>("Prefab/MoppetList"));
 
                 prefAbsView = m_Prefab.GetComponent<PrefAbsView>();
                 prefAbsView.WaWaType.text = i.ToString();

@@ -439,7 +439,7 @@ public class MMOGameSocket : MonoBehaviour
                     }
                     m_ReceiveMS.Position = 0;
                     //前面在网络通讯中约定好：前2字节为长度标识
-                    Int16 len = (Int16)(m_ReceiveMS.ReadShort());
+                    Int16 len = m_ReceiveMS.ReadShort();
                     //包体至少包含 cmd(2字节) 和 port(2字节)
                     if (len < 4)
                     {
@@ -458,10 +458,10 @@ public class MMOGameSocket : MonoBehaviour
                     }
                     else
                     {
-                        byte[] buffer = new byte[(int)len];
+                        byte[] buffer = new byte[len];
 
                         m_ReceiveMS.Position = 2;
-                        m_ReceiveMS.Read(buffer, 0, (int)len);
+                        m_ReceiveMS.Read(buffer, 0, len);
                         //读取的时候进行通知
                         //一个socket片段，组合成一个数据包buffer
                         lock (m_ReceiveQueue)
@@ -473,12 +473,12 @@ public class MMOGameSocket : MonoBehaviour
                         if (num_2 > 0)
                         {
                             //将数组中没有读完的字节全部往前移动
-                            m_ReceiveMS.Position = (long)realPort;
+                            m_ReceiveMS.Position = realPort;
 
                             byte[] oldbuffer = new byte[num_2];
                             m_ReceiveMS.Read(oldbuffer, 0, num_2);
-                            m_ReceiveMS.Position = (long)0;
-                            m_ReceiveMS.SetLength((long)0);
+                            m_ReceiveMS.Position = 0;
+                            m_ReceiveMS.SetLength(0);
                             m_ReceiveMS.Write(oldbuffer, 0, oldbuffer.Length);
                             m_ReceiveMS.Position = m_ReceiveMS.Length;
                             oldbuffer = null;

@@ -131,7 +131,7 @@ public class MemoryStream_LittleEndian : MemoryStream {
     public string ReadUTF8String() {
         ushort len = ReadUshort();
         byte[] bs = new byte[len];
-        base.Read(bs, 0, (int)len);
+        base.Read(bs, 0, len);
         return Encoding.UTF8.GetString(bs);
     }
 

@@ -36,10 +36,10 @@ public class SelectRoomP : MonoBehaviour
         GameObject ghh1 = GameObject.Find("MoppetPanel(Clone)");
         Destroy(ghh1);
         //进行选中抓取房间的+操作，自此开始计算进入的总人数
-        MessageManager.Instance.MSG_C2SJoinroom(HallManager.Instance.Rooms[int.Parse(SelectRoomText.text.ToString())]);
+        MessageManager.Instance.MSG_C2SJoinroom(HallManager.Instance.Rooms[int.Parse(SelectRoomText.text)]);
 
         //在Player类中储存所选娃娃的服务器
-        Player.PlayerRoomTemp = HallManager.Instance.Rooms[int.Parse(SelectRoomText.text.ToString())];
+        Player.PlayerRoomTemp = HallManager.Instance.Rooms[int.Parse(SelectRoomText.text)];
 
         Replay();
 
