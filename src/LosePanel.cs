@@ -32,7 +32,7 @@ public class LosePanel : MonoBehaviour
     public void PlayGameAgain()
     {
         AudioManager.Instance.GetAudioClip("Enter", AudioManager.audioSouce);
-        AudioManager.Instance.DollM.clip = AudioManager.Instance.audioArray[15];
+        AudioManager.Instance.DollM.clip = AudioManager.Instance.audioArray[(int)AuiodIndex.gamestart];
 
         Debug.LogError("音乐片段" + AudioManager.Instance.DollM.clip);
 
@@ -159,17 +159,17 @@ public class LosePanel : MonoBehaviour
     {
         if (Player.PlayerScence == 0)
         {
-            AudioManager.Instance.DollM.clip = AudioManager.Instance.audioArray[12];
+            AudioManager.Instance.DollM.clip = AudioManager.Instance.audioArray[(int)AuiodIndex.gamein1];
             AudioManager.Instance.DollM.Play();
         }
         else if (Player.PlayerScence == 1)
         {
-            AudioManager.Instance.DollM.clip = AudioManager.Instance.audioArray[13];
+            AudioManager.Instance.DollM.clip = AudioManager.Instance.audioArray[(int)AuiodIndex.gamein2];
             AudioManager.Instance.DollM.Play();
         }
         else if (Player.PlayerScence == 2)
         {
-            AudioManager.Instance.DollM.clip = AudioManager.Instance.audioArray[14];
+            AudioManager.Instance.DollM.clip = AudioManager.Instance.audioArray[(int)AuiodIndex.gamein3];
             AudioManager.Instance.DollM.Play();
         }
 

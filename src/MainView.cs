@@ -55,7 +55,7 @@ public class MainView : MonoBehaviour
         Tools.CreatUIPanel(PanelType.ScenceSelectPanel);
         MessageManager.Instance.MSG_C2SExitroom(Player.PlayerRoomTemp);
         AudioManager.Instance.GetAudioClip("Exit", AudioManager.audioSouce);
-        AudioManager.Instance.DollM.clip = AudioManager.Instance.audioArray[15];
+        AudioManager.Instance.DollM.clip = AudioManager.Instance.audioArray[(int)AuiodIndex.gamestart];
         AudioManager.Instance.DollM.Play();
         MessageManager.Instance.MSG_C2S_SelectAward();
     }
@@ -78,7 +78,7 @@ public class MainView : MonoBehaviour
                 AudioManager.Instance.GetAudioClip("Enter", GameObject.Find("Audio1").GetComponent<AudioSource>());
                 MessageManager.Instance.MSG_C2SExitroom(Player.PlayerRoomTemp);
                 GetOutRoom();
-                AudioManager.Instance.DollM.clip = AudioManager.Instance.audioArray[15];
+                AudioManager.Instance.DollM.clip = AudioManager.Instance.audioArray[(int)AuiodIndex.gamestart];
                 AudioManager.Instance.DollM.Play();
             }
         }

@@ -51,17 +51,17 @@ public class SelectRoomP : MonoBehaviour
         //背景音乐
         if (Player.PlayerScence == 0)
         {
-            AudioManager.Instance.DollM.clip = AudioManager.Instance.audioArray[12];
+            AudioManager.Instance.DollM.clip = AudioManager.Instance.audioArray[(int)AuiodIndex.gamein1];
             AudioManager.Instance.DollM.Play();
         }
         else if (Player.PlayerScence == 1)
         {
-            AudioManager.Instance.DollM.clip = AudioManager.Instance.audioArray[13];
+            AudioManager.Instance.DollM.clip = AudioManager.Instance.audioArray[(int)AuiodIndex.gamein2];
             AudioManager.Instance.DollM.Play();
         }
         else if (Player.PlayerScence == 2)
         {
-            AudioManager.Instance.DollM.clip = AudioManager.Instance.audioArray[14];
+            AudioManager.Instance.DollM.clip = AudioManager.Instance.audioArray[(int)AuiodIndex.gamein3];
             AudioManager.Instance.DollM.Play();
         }
     }

@@ -106,7 +106,7 @@ public class SelectScenceView : MonoBehaviour
         }
 
         AudioManager.Instance.GetAudioClip("Enter", AudioManager.audioSouce);
-        AudioManager.Instance.DollM.clip = AudioManager.Instance.audioArray[12];
+        AudioManager.Instance.DollM.clip = AudioManager.Instance.audioArray[(int)AuiodIndex.gamein1];
         AudioManager.Instance.DollM.Play();
 
         Destroy(this.gameObject);
@@ -125,7 +125,7 @@ public class SelectScenceView : MonoBehaviour
         }
 
         AudioManager.Instance.GetAudioClip("Enter", AudioManager.audioSouce);
-        AudioManager.Instance.DollM.clip = AudioManager.Instance.audioArray[13];
+        AudioManager.Instance.DollM.clip = AudioManager.Instance.audioArray[(int)AuiodIndex.gamein2];
         AudioManager.Instance.DollM.Play();
 
         Destroy(this.gameObject);
@@ -142,7 +142,7 @@ public class SelectScenceView : MonoBehaviour
         }
 
         AudioManager.Instance.GetAudioClip("Enter", AudioManager.audioSouce);
-        AudioManager.Instance.DollM.clip = AudioManager.Instance.audioArray[14];
+        AudioManager.Instance.DollM.clip = AudioManager.Instance.audioArray[(int)AuiodIndex.gamein3];
         AudioManager.Instance.DollM.Play();
 
         Destroy(this.gameObject);

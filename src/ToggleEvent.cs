@@ -457,7 +457,7 @@ public class ToggleEvent : MonoBehaviour
                         GameObject DollMach = GameObject.Find("chaorenshanzhuxia_prefab(Clone)");
                         Destroy(DollMach);
                         MessageManager.Instance.MSG_C2SExitroom(Player.PlayerRoomTemp);
-                        AudioManager.Instance.DollM.clip = AudioManager.Instance.audioArray[15];
+                        AudioManager.Instance.DollM.clip = AudioManager.Instance.audioArray[(int)AuiodIndex.gamestart];
                         AudioManager.Instance.DollM.Play();
                         MessageManager.Instance.MSG_C2S_SelectAward();
                     }
