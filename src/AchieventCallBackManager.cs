@@ -35,10 +35,10 @@ public class AchieventCallBackManager : MonoBehaviour
             if (AchievementManager.Instance.lv < lv2)
             {
 
-                GameObject GetHonorUI = Instantiate(PanelAllManager.Instance.PanelAll[4]);
+                GameObject getHonorPanel = Instantiate(PanelAllManager.Instance.PanelAll[4]);
 
-                GetHonorUI.transform.SetParent(GameRoot, false); //世界坐标为true、flase相对坐标不变 
-                this.GetHonorUI = GetHonorUI.GetComponent<GetHonorUI>();
+                getHonorPanel.transform.SetParent(GameRoot, false); //世界坐标为true、flase相对坐标不变 
+                this.GetHonorUI = getHonorPanel.GetComponent<GetHonorUI>();
                 this.GetHonorUI.minhonoricon.sprite = this.GetHonorUI.GethonorImagelist[DateManager.honorMlevel - 1].sprite;
                 this.GetHonorUI.maxhonoricon.sprite = this.GetHonorUI.GethonorImagelist[DateManager.honorMlevel].sprite;
                 this.GetHonorUI.minhonorText.sprite = this.GetHonorUI.GethonorNameImagelist[DateManager.honorMlevel - 1].sprite;

@@ -29,7 +29,7 @@ public class ActivityP : MonoBehaviour {
     public Image check;
 
     private int LoginDays;
-    private int i = 0;
+    private int checkState = 0;
 	
 	void Start () {
         LoginDays = DateManager.loginDays;
@@ -71,16 +71,16 @@ public class ActivityP : MonoBehaviour {
 
     public void CheckBtn()
     {
-        // i alternates between 0 and 1 on each click.
-        if(i == 0)
+        // checkState alternates between 0 and 1 on each click.
+        if(checkState == 0)
         {
             check.enabled = true;
-            i = 1;
+            checkState = 1;
         }
         else
         {
             check.enabled = false;
-            i = 0;
+            checkState = 0;
         }
 
         IntergralAppear.Instance.isTipActivityP = !check.enabled;

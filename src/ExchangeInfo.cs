@@ -38,12 +38,12 @@ public class ExchangeInfo : MonoBehaviour
     }
     public void GetMoppetList()
     {
-        GameObject ExchangeInfoItem = Resources.Load<GameObject>("Prefab/ExchangeInfoItem");
+        GameObject itemPrefab = Resources.Load<GameObject>("Prefab/ExchangeInfoItem");
         // Loops a fixed 16 times, so GameInfo.wawaName, GameInfo.ChargeMoney and EmailAwardImage
         // each need at least 16 entries.
         for (int i = 0; i < 16; i++)
         {
-            GameObject exchange = Instantiate(ExchangeInfoItem);
+            GameObject exchange = Instantiate(itemPrefab);
             exchange.transform.SetParent(WaWacontent, false);
             exchangeInfoItem = exchange.GetComponent<ExchangeInfoItem>();
             exchangeInfoItem.WaWaName.text = GameInfo.wawaName[i];

@@ -16,7 +16,7 @@ public class FeiDie : MonoBehaviour
     public GameObject FeiDieClaw;
     private bool IsFeiDieColiderEnable=false;
     public GameObject FeijiWaWa;
-    private GameObject obj;
+    private GameObject planeEffect;
 
     void Start()
     {
@@ -103,7 +103,7 @@ public class FeiDie : MonoBehaviour
             GameObject texiao1 = DateManager.Instance.TexiaoPackage[8];
             if (GameObject.Find("PlaneKT(Clone)") == null)
             {
-                obj = Instantiate(texiao1);
+                planeEffect = Instantiate(texiao1);
                 AudioManager.Instance.DollM.clip = AudioManager.Instance.audioArray[(int)AuiodIndex.Ufocatchsuccess];
                 AudioManager.Instance.DollM.PlayOneShot(AudioManager.Instance.DollM.clip);
             }
@@ -134,9 +134,9 @@ public class FeiDie : MonoBehaviour
             }
         }
 
-        if (DateManager.GetRange != 1&&obj!=null)
+        if (DateManager.GetRange != 1&&planeEffect!=null)
         {
-            FeijiWaWa.transform.position = Vector3.MoveTowards(FeijiWaWa.transform.position,obj.transform.position - new Vector3(0f, 3.3f, 0f), Time.deltaTime*200);
+            FeijiWaWa.transform.position = Vector3.MoveTowards(FeijiWaWa.transform.position,planeEffect.transform.position - new Vector3(0f, 3.3f, 0f), Time.deltaTime*200);
         }
     }
 

@@ -11,7 +11,7 @@ public class GetToggleMgr : MonoBehaviour
     int TempEmailCount;
     int TempWaCount;
     public Text WaWaType;
-    public static int WWWE;
+    public static int TotalEmailCount;
   
     void Start()
     {
@@ -21,10 +21,10 @@ public class GetToggleMgr : MonoBehaviour
     }
     private void Update()
     {
-        WWWE = Player.TypeZeroCount + Player.TypeOneCount + Player.TypeTwoCount + Player.TypeThreeCount + Player.TypeFourCount + Player.TypeFiveCount
+        TotalEmailCount = Player.TypeZeroCount + Player.TypeOneCount + Player.TypeTwoCount + Player.TypeThreeCount + Player.TypeFourCount + Player.TypeFiveCount
           + Player.TypeSixCount + Player.TypeSevenCount + Player.TypeEightCount + Player.TypeNineCount + Player.TypeTenCount + Player.TypeElevenCount
           + Player.TypeTwelveCount + Player.TypeThirteenCount + Player.TypeFourteenCount + Player.TypeFivteenCount;
-            GameObject.Find("BG/ThingNumber").GetComponent<Text>().text = WWWE.ToString();
+            GameObject.Find("BG/ThingNumber").GetComponent<Text>().text = TotalEmailCount.ToString();
     }
 
     public void EmailAdd()
@@ -152,7 +152,7 @@ public class GetToggleMgr : MonoBehaviour
     }
 
 
-    void GetNumberWaWa(bool aa)
+    void GetNumberWaWa(bool isOn)
     {
         if (MoppetToggle.isOn)
         {

@@ -8,7 +8,7 @@ using HighlightingSystem;
 
 public class HighlighterBase : MonoBehaviour
 {
-	protected Highlighter higliter;
+	protected Highlighter highlighter;
 
 	/// <summary>
 	/// See through option.
@@ -17,17 +17,17 @@ public class HighlighterBase : MonoBehaviour
 
 	protected virtual void Awake()
 	{
-		// Reuses an existing Highlighter or adds one, so higliter is set before OnEnable uses it.
-		higliter = GetComponent<Highlighter>();
-		if (higliter == null)
+		// Reuses an existing Highlighter or adds one, so highlighter is set before OnEnable uses it.
+		highlighter = GetComponent<Highlighter>();
+		if (highlighter == null)
 		{
-			higliter = gameObject.AddComponent<Highlighter>();
+			highlighter = gameObject.AddComponent<Highlighter>();
 		}
 	}
 
 	protected virtual void OnEnable()
 	{
-		higliter.seeThrough = seeThrough;
+		highlighter.seeThrough = seeThrough;
 	}
 
 	protected virtual void Start()
@@ -40,10 +40,10 @@ public class HighlighterBase : MonoBehaviour
 
 	protected virtual void OnValidate()
 	{
-		// OnValidate can run before Awake has set higliter, so the null check is needed.
-		if (higliter != null)
+		// OnValidate can run before Awake has set highlighter, so the null check is needed.
+		if (highlighter != null)
 		{
-			higliter.seeThrough = seeThrough;
+			highlighter.seeThrough = seeThrough;
 		}
 	}
 }

@@ -15,15 +15,15 @@ public class HighlighterConstant : HighlighterInteractive
 	{
 		base.OnEnable();
 		// The base call applies see-through first, then the constant highlight turns on at once.
-		higliter.ConstantOnImmediate(color);
+		highlighter.ConstantOnImmediate(color);
 	}
 
 	protected override void OnValidate()
 	{
 		base.OnValidate();
-		if (higliter != null)
+		if (highlighter != null)
 		{
-			higliter.ConstantOnImmediate(color);
+			highlighter.ConstantOnImmediate(color);
 		}
 	}
 }

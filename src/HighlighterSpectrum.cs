@@ -22,7 +22,7 @@ public class HighlighterSpectrum: HighlighterInteractive {
 	
 	protected override void Update () {
         base.Update();
-        higliter.ConstantOnImmediate(ColorTool.GetColor(t));
+        highlighter.ConstantOnImmediate(ColorTool.GetColor(t));
         // Velocity is reassigned after this step, so a speed change takes effect one frame late.
         t+= Time.deltaTime * velocity;
         t%= 1;

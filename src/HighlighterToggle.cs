@@ -33,11 +33,11 @@ public class HighlighterToggle: HighlighterInteractive {
 
     void Toggle() {
         if(state) {
-            higliter.ConstantOffImmediate();
+            highlighter.ConstantOffImmediate();
             state= false;
         } else {
             Color  c= ColorTool.GetColor(Random.value);
-            higliter.ConstantOnImmediate(c);
+            highlighter.ConstantOnImmediate(c);
             state= true;
         }
     }

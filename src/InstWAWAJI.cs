@@ -5,7 +5,7 @@ public class InstWAWAJI : MonoBehaviour
 {
     private static InstWAWAJI m_Instance;
    
-    private GameObject root8, map7, map8, map9, map11,  map12;
+    private GameObject dollMachine, feidie, clawBody, cuboMotor, clawBodyTwo,  tubos;
 
     public  GameObject cxx2;
     public GameObject cxx3;
@@ -32,46 +32,46 @@ public class InstWAWAJI : MonoBehaviour
             WAWA.transform.SetParent(WAWACases.transform, false);
         }
 
-        root8 = GameObject.Find("WAWAJI(Clone)");
-        map7 = root8.transform.Find("feidie_prefab").gameObject;
-        map8 = root8.transform.Find("ClawBody").gameObject;
-        map9 = root8.transform.Find("CuboMotor").gameObject;
-        map11 = root8.transform.Find("ClawBodyTWO").gameObject;
-        map12 = root8.transform.Find("Tubos").gameObject;
+        dollMachine = GameObject.Find("WAWAJI(Clone)");
+        feidie = dollMachine.transform.Find("feidie_prefab").gameObject;
+        clawBody = dollMachine.transform.Find("ClawBody").gameObject;
+        cuboMotor = dollMachine.transform.Find("CuboMotor").gameObject;
+        clawBodyTwo = dollMachine.transform.Find("ClawBodyTWO").gameObject;
+        tubos = dollMachine.transform.Find("Tubos").gameObject;
 
 
         if (Player.PlayerScence == 0)
         {
 
 
-            map7.SetActive(false);
-            map8.SetActive(false);
-            map9.SetActive(true);
-            map11.SetActive(true);
-            map12.SetActive(true);
+            feidie.SetActive(false);
+            clawBody.SetActive(false);
+            cuboMotor.SetActive(true);
+            clawBodyTwo.SetActive(true);
+            tubos.SetActive(true);
 
        
         }
         else if (Player.PlayerScence == 1)
         { 
-            GameObject WAWA2 = GameObject.Find("WAWAJI(Clone)");
-            GameObject m5 = WAWA2.transform.Find("chengbao").gameObject;
+            GameObject wawaji = GameObject.Find("WAWAJI(Clone)");
+            GameObject chengbao = wawaji.transform.Find("chengbao").gameObject;
 
-            m5.SetActive(true);
+            chengbao.SetActive(true);
 
-            map7.SetActive(true);
-            map8.SetActive(true);
-            map9.SetActive(false);
-            map11.SetActive(false);
-            map12.SetActive(false);
+            feidie.SetActive(true);
+            clawBody.SetActive(true);
+            cuboMotor.SetActive(false);
+            clawBodyTwo.SetActive(false);
+            tubos.SetActive(false);
 
         }
         else if (Player.PlayerScence == 2)
         {
-            GameObject WAWA1 = GameObject.Find("WAWAJI(Clone)");
-            GameObject m6 = WAWA1.transform.Find("haidishijie").gameObject;
+            GameObject wawaji = GameObject.Find("WAWAJI(Clone)");
+            GameObject haidishijie = wawaji.transform.Find("haidishijie").gameObject;
 
-            m6.SetActive(true);
+            haidishijie.SetActive(true);
 
             Destroy(cxx2);
             Destroy(cxx3);
@@ -81,15 +81,15 @@ public class InstWAWAJI : MonoBehaviour
             cxx2.transform.position = new Vector3(-4.25f, 0f, -0f);
 
 
-            cxx2.transform.SetParent(WAWA1.transform, false);
-            cxx3.transform.SetParent(WAWA1.transform, false);
+            cxx2.transform.SetParent(wawaji.transform, false);
+            cxx3.transform.SetParent(wawaji.transform, false);
 
-            map7.SetActive(false);
-            map8.SetActive(false);
+            feidie.SetActive(false);
+            clawBody.SetActive(false);
 
-            map9.SetActive(true);
-            map11.SetActive(true);
-            map12.SetActive(true);
+            cuboMotor.SetActive(true);
+            clawBodyTwo.SetActive(true);
+            tubos.SetActive(true);
         }
 
     }

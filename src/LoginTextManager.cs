@@ -11,7 +11,7 @@ public class LoginTextManager : MonoBehaviour {
     public GameObject LeftPanel;
     
 
-    private string str;
+    private string deviceId;
     private string Sixstr;
     public static LoginTextManager Instance
     {
@@ -35,8 +35,8 @@ public class LoginTextManager : MonoBehaviour {
 
 
 
-        str= SystemInfo.deviceUniqueIdentifier;
-        Sixstr= str.Substring(str.Length - 6, 6);
+        deviceId= SystemInfo.deviceUniqueIdentifier;
+        Sixstr= deviceId.Substring(deviceId.Length - 6, 6);
 
 
 

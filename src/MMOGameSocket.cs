@@ -418,10 +418,10 @@ public class MMOGameSocket : MonoBehaviour
 
            ar.AsyncWaitHandle.Close();
             _AsynRecv = null;
-            Socket el = (Socket)ar.AsyncState;
-            if (el != null)
+            Socket socket = (Socket)ar.AsyncState;
+            if (socket != null)
             {
-                int length = el.EndReceive(ar);
+                int length = socket.EndReceive(ar);
                 if (length == 0)
                 {
                     InformDisconnected();
@@ -449,10 +449,10 @@ public class MMOGameSocket : MonoBehaviour
                         InformDisconnected();
                         return;
                     }
-                    int realPort = 2 + len;
+                    int realLength = 2 + len;
 
                     //如果数据包小于实际的数据包长度
-                    if (m_ReceiveMS.Length < realPort)
+                    if (m_ReceiveMS.Length < realLength)
                     {
                         break;
                     }
@@ -469,14 +469,14 @@ public class MMOGameSocket : MonoBehaviour
                             m_ReceiveQueue.Enqueue(buffer);
                         }
 
-                        int num_2 = (int)m_ReceiveMS.Length - realPort;
-                        if (num_2 > 0)
+                        int restLength = (int)m_ReceiveMS.Length - realLength;
+                        if (restLength > 0)
                         {
                             //将数组中没有读完的字节全部往前移动
-                            m_ReceiveMS.Position = realPort;
+                            m_ReceiveMS.Position = realLength;
 
-                            byte[] oldbuffer = new byte[num_2];
-                            m_ReceiveMS.Read(oldbuffer, 0, num_2);
+                            byte[] oldbuffer = new byte[restLength];
+                            m_ReceiveMS.Read(oldbuffer, 0, restLength);
                             m_ReceiveMS.Position = 0;
                             m_ReceiveMS.SetLength(0);
                             m_ReceiveMS.Write(oldbuffer, 0, oldbuffer.Length);

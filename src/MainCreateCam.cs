@@ -49,40 +49,40 @@ public class MainCreateCam : MonoBehaviour
         wawaFly.transform.SetParent(StartGameObject.transform, false);
     }
 
-    public  IEnumerator PanleRun(bool b1,bool b2,string s,float t)
+    public  IEnumerator PanleRun(bool isBack,bool isRun,string panelName,float delay)
     {
-        if (!b1)
+        if (!isBack)
         {
-            yield return new WaitForSeconds(t);
+            yield return new WaitForSeconds(delay);
             GameObject blackimage = Instantiate(DateManager.Instance.TexiaoPackage[5]);
             blackimage.transform.SetParent(transform, false);
             blackimage.transform.localScale = new Vector3(10, 10, 10);
-            GameObject pl = Instantiate(Resources.Load<GameObject>(s));
-            pl.transform.DOLocalMoveY(2, 2f).From().SetEase(Ease.OutBack);
-            pl.transform.SetParent(transform, false);
-            if (s.Contains("Win")) WinPisIn = true; else LosePisIn = true;
+            GameObject panel = Instantiate(Resources.Load<GameObject>(panelName));
+            panel.transform.DOLocalMoveY(2, 2f).From().SetEase(Ease.OutBack);
+            panel.transform.SetParent(transform, false);
+            if (panelName.Contains("Win")) WinPisIn = true; else LosePisIn = true;
            
-            if (s.Contains("Win"))
+            if (panelName.Contains("Win"))
             {
-                GameObject gj = GameObject.Find("winPCollider").GetComponent<WinManager>().Buwawa;
-                pl.GetComponent<imga>().number = gj.GetComponent<PrizeStates>().PrizePrice;
+                GameObject prize = GameObject.Find("winPCollider").GetComponent<WinManager>().Buwawa;
+                panel.GetComponent<imga>().number = prize.GetComponent<PrizeStates>().PrizePrice;
             }
         }
 
     }
 
-    public IEnumerator PanleBack(bool b1, bool b2, string s, float t)
+    public IEnumerator PanleBack(bool isBack, bool isRun, string panelName, float delay)
     {
         yield return new WaitForSeconds(5);
-        if (b1)
+        if (isBack)
         {
-            GameObject pl = GameObject.Find(s);
-            pl.transform.DOLocalMoveY(1000, 1f).SetEase(Ease.OutBack);
+            GameObject panel = GameObject.Find(panelName);
+            panel.transform.DOLocalMoveY(1000, 1f).SetEase(Ease.OutBack);
             yield return new WaitForSeconds(1);
-            Destroy(pl);
-            if (s.Contains("Win")) WinPisIn = false; else LosePisIn = false;
-            GameObject bk = GameObject.Find("black");
-            Destroy(bk);
+            Destroy(panel);
+            if (panelName.Contains("Win")) WinPisIn = false; else LosePisIn = false;
+            GameObject black = GameObject.Find("black");
+            Destroy(black);
         }
     }
 }

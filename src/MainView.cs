@@ -88,8 +88,8 @@ public class MainView : MonoBehaviour
     {
         GameObject mainpanle = GameObject.Find("MainPanel(Clone)");
         Destroy(mainpanle);
-        GameObject gameObject = Instantiate(PanelAllManager.Instance.PanelAll[9]);
-        gameObject.transform.SetParent(Tools.UIParent, false);
+        GameObject texiaoPanelKT = Instantiate(PanelAllManager.Instance.PanelAll[9]);
+        texiaoPanelKT.transform.SetParent(Tools.UIParent, false);
     }
 
     /// <summary>

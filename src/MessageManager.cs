@@ -337,8 +337,8 @@ public class MessageManager : MonoBehaviour
         // MSG_S2C_LoginActivity, which Awake registered for the matching reply id.
         using (ByteArray Data = new ByteArray())
         {
-            protobuf.C2S_LoginActivity C2SRecharge = new protobuf.C2S_LoginActivity();
-            ProtoBuf.Serializer.Serialize(Data, C2SRecharge);
+            protobuf.C2S_LoginActivity c2s_LoginActivity = new protobuf.C2S_LoginActivity();
+            ProtoBuf.Serializer.Serialize(Data, c2s_LoginActivity);
 
             Byte[] transData = Data.ToArray();
 
@@ -377,8 +377,8 @@ public class MessageManager : MonoBehaviour
         // contains. The result comes back through MSG_S2C_FriendRank.
         using (ByteArray Data = new ByteArray())
         {
-            protobuf.C2S_FriendRank C2SRecharge = new protobuf.C2S_FriendRank();
-            ProtoBuf.Serializer.Serialize(Data, C2SRecharge);
+            protobuf.C2S_FriendRank c2s_FriendRank = new protobuf.C2S_FriendRank();
+            ProtoBuf.Serializer.Serialize(Data, c2s_FriendRank);
 
             Byte[] transData = Data.ToArray();
 
@@ -414,9 +414,9 @@ public class MessageManager : MonoBehaviour
         // sent as given.
         using (ByteArray Data = new ByteArray())
         {
-            protobuf.C2S_DeleteAddress C2SRecharge = new protobuf.C2S_DeleteAddress();
-            C2SRecharge.addressid = AdressID;
-            ProtoBuf.Serializer.Serialize(Data, C2SRecharge);
+            protobuf.C2S_DeleteAddress c2s_DeleteAddress = new protobuf.C2S_DeleteAddress();
+            c2s_DeleteAddress.addressid = AdressID;
+            ProtoBuf.Serializer.Serialize(Data, c2s_DeleteAddress);
 
             Byte[] transData = Data.ToArray();
 
@@ -523,8 +523,8 @@ public class MessageManager : MonoBehaviour
     {
         using (ByteArray Data = new ByteArray())
         {
-            protobuf.C2S_Achievement C2JAchievement = new protobuf.C2S_Achievement();
-            ProtoBuf.Serializer.Serialize(Data, C2JAchievement);
+            protobuf.C2S_Achievement c2s_Achievement = new protobuf.C2S_Achievement();
+            ProtoBuf.Serializer.Serialize(Data, c2s_Achievement);
 
             Byte[] transData = Data.ToArray();
 
@@ -644,8 +644,8 @@ public class MessageManager : MonoBehaviour
     {
         using (ByteArray Data = new ByteArray())
         {
-            protobuf.C2S_Catchrecordquery Scatchrecordquery = new protobuf.C2S_Catchrecordquery();
-            ProtoBuf.Serializer.Serialize(Data, Scatchrecordquery);
+            protobuf.C2S_Catchrecordquery c2s_Catchrecordquery = new protobuf.C2S_Catchrecordquery();
+            ProtoBuf.Serializer.Serialize(Data, c2s_Catchrecordquery);
 
             Byte[] transData = Data.ToArray();
 

@@ -13,7 +13,7 @@ public class RandomInstance : MonoBehaviour
     private static RandomInstance m_Instance;
     public Transform wawa;
     public Transform Moppetv;
-    private GameObject obg;
+    private GameObject prize;
     private Vector3 pos3;
     private float posx, posy, posz;
     public List<GameObject> GMlist = new List<GameObject>();
@@ -40,7 +40,7 @@ public class RandomInstance : MonoBehaviour
     public void StartInstant()
     {
         // Integer Random.Range excludes its upper bound, so this is always 2 prizes per point.
-        int whileCOunt = Random.Range(2, 3);
+        int prizesPerPoint = Random.Range(2, 3);
         Shiliwawa.Clear();
         TargetPos.Clear();
         if (Player.PlayerScence == 0 || Player.PlayerScence == 2)
@@ -50,22 +50,22 @@ public class RandomInstance : MonoBehaviour
             {
                 Moppetv = wawa.GetChild(i).GetComponent<Transform>();
                 TargetPos.Add(Moppetv);
-                for (int j = 0; j < whileCOunt; j++)
+                for (int j = 0; j < prizesPerPoint; j++)
                 {
                     // Offsets grow with each prize: the first lands at (-0.5, +0.5, 0) from the
                     // point and the second at (-1, +1, 0), so the pair stacks diagonally.
                     posx -= 0.5f;
                     posy += 0.5f;
-                    obg = PoolControl.Instance.Spawn(GMlist[Player.PlayerWaWaType].name, this.transform, false);
+                    prize = PoolControl.Instance.Spawn(GMlist[Player.PlayerWaWaType].name, this.transform, false);
                     // The price is looked up by the PrizeID already set on the pooled object's
                     // PrizeStates, not by the loop index.
-                    obg.GetComponent<PrizeStates>().PrizePrice = GameInfo.wawanamesMoney[obg.GetComponent<PrizeStates>().PrizeID];
-                    obg.transform.position = new Vector3(Moppetv.transform.position.x + posx, Moppetv.transform.position.y + posy, Moppetv.transform.position.z + posz);
-                    obg.transform.eulerAngles = new Vector3(0, 0, 0);
+                    prize.GetComponent<PrizeStates>().PrizePrice = GameInfo.wawanamesMoney[prize.GetComponent<PrizeStates>().PrizeID];
+                    prize.transform.position = new Vector3(Moppetv.transform.position.x + posx, Moppetv.transform.position.y + posy, Moppetv.transform.position.z + posz);
+                    prize.transform.eulerAngles = new Vector3(0, 0, 0);
                     // SetParent keeps world position by default, so moving the prize from this
                     // spawner to the point leaves the placement above intact.
-                    obg.transform.SetParent(Moppetv);
-                    Shiliwawa.Add(obg);
+                    prize.transform.SetParent(Moppetv);
+                    Shiliwawa.Add(prize);
                 }
                 posx = 0;
                 posy = 0;
@@ -83,20 +83,20 @@ public class RandomInstance : MonoBehaviour
                 // zero at the end of every pass.
                 posx -= 0.5f;
                 posy += 0.5f;
-                obg = PoolControl.Instance.Spawn(GMlist[Player.PlayerWaWaType].name, this.transform, false);
-                obg.GetComponent<PrizeStates>().PrizePrice = GameInfo.wawanamesMoney[obg.GetComponent<PrizeStates>().PrizeID];
-                obg.transform.position = new Vector3(Moppetv.transform.position.x + posx, Moppetv.transform.position.y + posy, Moppetv.transform.position.z + posz);
+                prize = PoolControl.Instance.Spawn(GMlist[Player.PlayerWaWaType].name, this.transform, false);
+                prize.GetComponent<PrizeStates>().PrizePrice = GameInfo.wawanamesMoney[prize.GetComponent<PrizeStates>().PrizeID];
+                prize.transform.position = new Vector3(Moppetv.transform.position.x + posx, Moppetv.transform.position.y + posy, Moppetv.transform.position.z + posz);
                 // These three pooled clones are turned 90 degrees about x, and every other prize
                 // stands upright.
-                if (obg.name == "mini_prefab(Clone)" || obg.name == "shiwuC_prefab(Clone)" || obg.name == "shoubiao_prefab(Clone)")
+                if (prize.name == "mini_prefab(Clone)" || prize.name == "shiwuC_prefab(Clone)" || prize.name == "shoubiao_prefab(Clone)")
                 {
-                    obg.transform.eulerAngles = new Vector3(90, 0, 0);
+                    prize.transform.eulerAngles = new Vector3(90, 0, 0);
                 }
                 else
                 {
-                    obg.transform.eulerAngles = new Vector3(0, 0, 0);
-                } obg.transform.SetParent(Moppetv);
-                Shiliwawa.Add(obg);
+                    prize.transform.eulerAngles = new Vector3(0, 0, 0);
+                } prize.transform.SetParent(Moppetv);
+                Shiliwawa.Add(prize);
                 posx = 0;
                 posy =0;
                 posz = 0;

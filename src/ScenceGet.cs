@@ -7,7 +7,7 @@ public class ScenceGet : MonoBehaviour {
 
     //数组读取
     public GameObject[] obj;
-    private int i;
+    private int selectedScene;
 
 
     // Use this for initialization
@@ -17,20 +17,20 @@ public class ScenceGet : MonoBehaviour {
 
     public void DollGet()
     {
-        i = 0;
-        SeletScene(i);
+        selectedScene = 0;
+        SeletScene(selectedScene);
     }
 
     public void CasteGet()
     {
-        i = 1;
-        SeletScene(i);
+        selectedScene = 1;
+        SeletScene(selectedScene);
     }
 
     public void SeaGet()
     {
-        i = 2;
-        SeletScene(i);
+        selectedScene = 2;
+        SeletScene(selectedScene);
     }
 
 

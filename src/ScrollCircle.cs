@@ -234,11 +234,11 @@ public class ScrollCircle : ScrollRect
         // Only scene 1 gets the effect, and no second one is made while a UFO(Clone) still exists.
         if (UfoEffect ==null && Player.PlayerScence==1)
         {
-            GameObject b =  GameObject.Find("WAWAJI(Clone)/feidie_prefab");
+            GameObject feidie =  GameObject.Find("WAWAJI(Clone)/feidie_prefab");
             GameObject ufo = Instantiate(DateManager.Instance.TexiaoPackage[4]);
             // Passing false keeps the prefab's local transform, so the effect sits relative to
             // feidie_prefab under WAWAJI(Clone).
-            ufo.transform.SetParent(b.transform, false);
+            ufo.transform.SetParent(feidie.transform, false);
         }
         StartCoroutine(WaitThreeMinite());
     }

@@ -33,8 +33,8 @@ public class SelectRoomP : MonoBehaviour
     {
         AudioManager.Instance.GetAudioClip("Enter", AudioManager.audioSouce);
 
-        GameObject ghh1 = GameObject.Find("MoppetPanel(Clone)");
-        Destroy(ghh1);
+        GameObject moppetPanel = GameObject.Find("MoppetPanel(Clone)");
+        Destroy(moppetPanel);
         //进行选中抓取房间的+操作，自此开始计算进入的总人数
         MessageManager.Instance.MSG_C2SJoinroom(HallManager.Instance.Rooms[int.Parse(SelectRoomText.text)]);
 

@@ -39,8 +39,8 @@ public class ToggleEvent : MonoBehaviour
             {
                 Destroy(ShaderGam);
                 if (GameObject.Find("ScenceSelectPanel(Clone)") == null) {
-                    GameObject gameobject = Instantiate(PanelAllManager.Instance.PanelAll[10]);
-                    gameobject.transform.SetParent(Tools.UIParent, false);
+                    GameObject scenceSelectPanel = Instantiate(PanelAllManager.Instance.PanelAll[10]);
+                    scenceSelectPanel.transform.SetParent(Tools.UIParent, false);
                 }
                 SelectScenceView.Instance.ShaderGamTwo.SetActive(true);
             }
@@ -166,8 +166,8 @@ public class ToggleEvent : MonoBehaviour
                     GetRightEventP();
                     if (GameObject.Find("StorePanel(Clone)") == null)
                     {
-                        GameObject gameobject = Instantiate(PanelAllManager.Instance.PanelAll[11]);
-                        gameobject.transform.SetParent(Tools.UIParent, false);
+                        GameObject storePanel = Instantiate(PanelAllManager.Instance.PanelAll[11]);
+                        storePanel.transform.SetParent(Tools.UIParent, false);
                         AudioManager.Instance.GetAudioClip("Enter", AudioManager.audioSouce);
                         StoreInfo.Instance.zuanshionClick();
                     }
