@@ -4,7 +4,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// The placeholders the room jobs (5-9) touch: the machine, the panels they open, the managers.
+// The placeholders the room tests touch: the machine, the panels they open, the managers.
 public abstract class RoomSceneTest : SceneTest
 {
     protected Collider Claw;
