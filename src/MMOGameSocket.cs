@@ -120,7 +120,7 @@ public class MMOGameSocket : MonoBehaviour
                 byte[] messageBuffer = body;
                 if (messageBuffer != null)
                 {
-                    if (cmd == 1)
+                    if (cmd == (int)Proto.ProtocolEnum.S2C_UserPing)
                     {
                         Debug.LogError("心跳返回");
                     }
