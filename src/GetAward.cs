@@ -113,11 +113,11 @@ public class GetAward : MonoBehaviour {
 
             if (RecordManager.Instance.CatchTime.Count != 0)
             {
-                GameObject Record_1 = GameObject.Instantiate(RecordFrefab);
+                GameObject recordItem = GameObject.Instantiate(RecordFrefab);
 
-                Record_1.transform.SetParent(Recordcontent, false);
+                recordItem.transform.SetParent(Recordcontent, false);
 
-                record = Record_1.GetComponent<RecordList>();
+                record = recordItem.GetComponent<RecordList>();
 
             }
 

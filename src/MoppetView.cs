@@ -44,14 +44,14 @@ public class MoppetView : MonoBehaviour
 
         #region 避免某未知原因导致的娃娃机生成
         //找到父物体，查找生成到一起的物体，进行判断销毁相同
-       GameObject Uil = GameObject.Find("UIwawaList");
-        for (int i = 0; i < Uil.transform.childCount; i++)
+       GameObject uiWawaList = GameObject.Find("UIwawaList");
+        for (int i = 0; i < uiWawaList.transform.childCount; i++)
         {
-            for (int j = i + 1; j < Uil.transform.childCount; j++)
+            for (int j = i + 1; j < uiWawaList.transform.childCount; j++)
             {
-                if (Uil.transform.GetChild(i).gameObject.name == Uil.transform.GetChild(j).gameObject.name)
+                if (uiWawaList.transform.GetChild(i).gameObject.name == uiWawaList.transform.GetChild(j).gameObject.name)
                 {
-                    Destroy(Uil.transform.GetChild(j).gameObject);
+                    Destroy(uiWawaList.transform.GetChild(j).gameObject);
                 }
             }
         }
@@ -79,9 +79,9 @@ public class MoppetView : MonoBehaviour
         //实例化生成娃娃机
         for (int i = 0; i < 8; i++)
         {
-            GameObject myObeject = Instantiate(go);
+            GameObject btnObject = Instantiate(go);
             //获取图片文本
-            moppetOneBtn = myObeject.GetComponent<MoppetoneBtn>();
+            moppetOneBtn = btnObject.GetComponent<MoppetoneBtn>();
 
             //获取图片
             texture = DateManager.Instance.textures[i];
@@ -98,7 +98,7 @@ public class MoppetView : MonoBehaviour
             moppetOneBtn.wawanumbertx.text = i.ToString();
             PostY++;
             //设置父物体
-            myObeject.transform.SetParent(content, false);
+            btnObject.transform.SetParent(content, false);
 
         }
         go = null;

@@ -46,7 +46,7 @@ public class MovimientosClaw : MonoBehaviour
     public GameObject ZhuaZiCollider8;
     public static int yaogan;
     public static bool isZhuaClick;
-    GameObject hpob;
+    GameObject hpPanel;
     Coroutine abrirArriba;//本次到顶已开始的延时开爪
     Coroutine coliderArriba;//本次到顶已开始的延时改碰撞
     // Use this for initialization
@@ -342,7 +342,7 @@ public class MovimientosClaw : MonoBehaviour
         yield return new WaitForSeconds(waitTime);
         subirGanchoDeLaCesta = true;
         LlegadoALaCesta[0] = false;
-        Destroy(hpob);
+        Destroy(hpPanel);
     }
 
     void LoseWay()
@@ -360,7 +360,7 @@ public class MovimientosClaw : MonoBehaviour
         subirGanchoDeLaCesta = true;
         if (!GameObject.FindGameObjectWithTag("hpmanager"))
         {
-            hpob = GameObject.Instantiate(PanelAllManager.Instance.PanelAll[5]);
+            hpPanel = GameObject.Instantiate(PanelAllManager.Instance.PanelAll[5]);
         }
 
     }

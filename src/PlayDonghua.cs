@@ -32,9 +32,9 @@ public class PlayDonghua : MonoBehaviour {
    
         //更换爪子动画特效
         GameObject AnewClaws = GameObject.Find("WAWAJI(Clone)");
-        GameObject temp = Object.Instantiate(DateManager.Instance.TexiaoPackage[0]);
-        temp.transform.position= new Vector3(-0.1f, 3f, -4.32f);
-        temp.transform.SetParent(AnewClaws.transform, false);
+        GameObject clawEffect = Object.Instantiate(DateManager.Instance.TexiaoPackage[0]);
+        clawEffect.transform.position= new Vector3(-0.1f, 3f, -4.32f);
+        clawEffect.transform.SetParent(AnewClaws.transform, false);
 
     }
 

@@ -21,11 +21,11 @@ public class SelectScenceView : MonoBehaviour
     void Awake()
     {
         m_Instance = this;
-        int ram = UnityEngine.Random.Range(5, 14);
+        int randomVoice = UnityEngine.Random.Range(5, 14);
 
-        if (ram > 11)
+        if (randomVoice > 11)
         {
-            AudioManager.Instance.GetAudioClip("voice" + ram.ToString(), AudioManager.audioSouce);
+            AudioManager.Instance.GetAudioClip("voice" + randomVoice.ToString(), AudioManager.audioSouce);
         } 
     }
 

@@ -68,8 +68,8 @@ public class WinManager : MonoBehaviour
             AudioManager.Instance.GetAudioClip("Goldcoin", AudioManager.audioSouce);
             StartCoroutine(mainCreateCam.PanleRun(false, true, "WinP", 1.5f));
 
-            int ASMR = UnityEngine.Random.Range(0, 3);
-            switch (ASMR)
+            int randomVoice = UnityEngine.Random.Range(0, 3);
+            switch (randomVoice)
             {
                 case 0:
                     AudioManager.Instance.GetAudioClip("voice1", AudioManager.Instance.Audio2);

@@ -5,7 +5,7 @@ public class imga : MonoBehaviour {
     public  GameObject im1, im2, im3, im4, Result;
     public  int number;
     List<Image> Images=new List<Image>();
-    string s;
+    string price;
     // Use this for initialization
     void Start () {
         Invoke("stop",1.5f);
@@ -21,30 +21,30 @@ public class imga : MonoBehaviour {
         Result.SetActive(true);
         if (number < 10)
         {
-            s = "000" + number.ToString();
+            price = "000" + number.ToString();
         }
         if (number<100&&number>=10)
         {
-            s = "00"+number.ToString();
+            price = "00"+number.ToString();
         }
         if (number < 1000&&number>=100)
         {
-            s = "0" + number.ToString();
+            price = "0" + number.ToString();
         }
         if (number >= 1000)
         {
-            s = number.ToString();
+            price = number.ToString();
         }
-        char[] c = s.ToCharArray();
+        char[] digits = price.ToCharArray();
         foreach (Transform tr in Result.transform)
         {
             Images.Add(tr.transform.GetComponent<Image>());
         }
         for (int i = 0; i < Images.Count; i++)
         {
-         Sprite a = Resources.Load("image/" + c[i], typeof(Sprite)) as Sprite;
+         Sprite digit = Resources.Load("image/" + digits[i], typeof(Sprite)) as Sprite;
 
-          Images[i].overrideSprite = a;
+          Images[i].overrideSprite = digit;
         }
     }
 }
